@@ -1,0 +1,7 @@
+namespace WinValriVel.Core.Helper
+{
+    /// <summary>
+    /// 统一 委托 - 输出信息
+    /// </summary>
+    public delegate void InfoEventHandler(InfoEventArgs e);
+}

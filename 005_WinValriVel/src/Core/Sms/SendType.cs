@@ -1,0 +1,17 @@
+namespace WinValriVel.Core.Sms
+{
+    /// <summary>
+    /// 发送方式
+    /// </summary>
+    public enum SendType
+    {
+        /// <summary>
+        /// 普通立即发送
+        /// </summary>
+        JustSms,
+        /// <summary>
+        /// 定时发送
+        /// </summary>
+        ScheduleSms
+    }
+}

@@ -4,7 +4,6 @@ using WinValriVel.Core.Helper;
 using WinValriVel.Common;
 using WinValriVel.Core;
 using WinValriVel.Core.Model;
-using ElraTra.Log;
 using System;
 using System.Collections.Generic;
 using WinValriVel.Core.Bll.Accompany;

@@ -15,7 +15,6 @@ using WinValriVel.Service;
 using ElraTra.Common.UI;
 using ElraTra.PushClient;
 using WinValriVel.TaskForm;
-using WinValriVel.MainForm;
 using WinValriVel.ImportAndExportForm;
 using WinValriVel.Core.Bll;
 using WinValriVel.HangupSmsForm;

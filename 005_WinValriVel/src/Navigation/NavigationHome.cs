@@ -3,14 +3,12 @@ using System.Windows.Forms;
 using WinValriVel.BtFunction;
 using WinValriVel.Core.Helper;
 using WinValriVel.Core.Model;
-using ElraTra.CallControl;
 using WinValriVel.Core.Bll.InitializePhoneConfig;
 using WinValriVel.Core.Bll.BlackList;
 using WinValriVel.Core;
 using WinValriVel.HomeForm;
 using WinValriVel.Core.Bll.HomeCountInfo;
 using WinValriVel.Core.Report;
-using ElraTra.Log;
 using WinValriVel.BulletinForm;
 
 

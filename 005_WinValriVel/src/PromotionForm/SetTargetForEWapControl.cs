@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using WinValriVel.Core;
 using WinValriVel.Core.Contact;
 using WinValriVel.Core.DataCache;
-using WinValriVel.Core.Entity;
 using WinValriVel.Core.Help;
 using WinValriVel.Core.Helper;
 using WinValriVel.Core.Sms;

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Data.SqlServerCe;
-using GINXAPI.DAO.DB.SqlCE.SQL;
 using System.Windows.Forms;
-using GINXAPI.DAO.DB.SqlCE;
 using System.Data;
 using WinValriVel.Core.Helper;
 
@@ -592,7 +590,7 @@ namespace WinValriVel.Core.BoundLog
             string strIsAnswered = string.Empty;
             string returnCount = string.Empty;
             // Call_Type and Is_Answered are compared as the quoted strings '0' and '1'.
-            if (callType == BoundLogEnum.CallType.InBound)
+            if (callType == BoundLogEnum.CallType.In)
             {
                 strCallType = "0";
                 if (callAnswered == BoundLogEnum.CallAnswered.Answered)

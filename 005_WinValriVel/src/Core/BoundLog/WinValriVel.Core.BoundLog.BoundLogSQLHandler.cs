@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 
-using WinValriVel.Core.ServiceInvoke;
 
 namespace WinValriVel.Core.BoundLog
 {

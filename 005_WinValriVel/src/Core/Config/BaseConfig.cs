@@ -152,14 +152,14 @@ namespace WinValriVel.Core.Config
                     }
                     propName = GetConfigPrefix() + propName;
                     ConfigSection section = config.Sections[propName] as ConfigSection;
-                    // The old section is removed and a new one added rather than updated in place.
-                    if (section != null)
+                    // An existing section is updated in place: under Mono, removing a section and
+                    // adding one of the same name in one save throws.
+                    if (section == null)
                     {
-                        config.Sections.Remove(propName);
+                        section = new ConfigSection();
+                        config.Sections.Add(propName, section);
                     }
-                    section = new ConfigSection();
                     section.Value = value;
-                    config.Sections.Add(propName, section);
                     config.Save(ConfigurationSaveMode.Modified);
                     // Refreshing the section lets later reads see the saved value.
                     ConfigurationManager.RefreshSection(propName);

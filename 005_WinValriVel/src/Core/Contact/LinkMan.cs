@@ -4,8 +4,6 @@ using System.Data.SqlServerCe;
 using System.Text;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using WinValriVel.Core.Setting;
-using WinValriVel.Updater;
 using ValriVelCore.Helper;
 
 namespace WinValriVel.Core.Contact

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using WinValriVel.Core.Contact;
 using System.Data;
-using DataAccess.Dao.SqlServerCe;
 using System.Data.SqlServerCe;
 using WinValriVel.Core.Config;
 using WinValriVel.Core.Helper;

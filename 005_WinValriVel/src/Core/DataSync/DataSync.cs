@@ -120,7 +120,7 @@ namespace WinValriVel.Core.DataSync
             while (true)
             {
                 // When online, each cycle pulls every table before pushing.
-                if (AppMain.Instance.OnlineStatus == Core.Status.OnlineStatus.Online)
+                if (AppMain.Instance.OnlineStatus == OnlineStatus.Online)
                 {
                     dataSyncInterval = minInterval;
                     UpdateAll();

@@ -5,7 +5,6 @@ using System.Web;
 using WinValriVel.Core.Config;
 using WinValriVel.Core.ServerRequest;
 using WinValriVel.Core.Helper;
-using WinValriVel.Core.Authenticate;
 
 namespace WinValriVel.Core.DataSync
 {
@@ -147,7 +146,7 @@ namespace WinValriVel.Core.DataSync
         {
             // Online, the node URL comes from the auth result. Otherwise the configured
             // authAppNodeUrl is used.
-            if (AppMain.Instance.OnlineStatus == LoginStatus.Online)
+            if (AppMain.Instance.OnlineStatus == OnlineStatus.Online)
             {
                 heartBeatUrl = AppMain.Instance.LoginInfo.AuthResult.AppNodeUrl + ServerUrls.DoHeartBeat;
             }
@@ -180,7 +179,7 @@ namespace WinValriVel.Core.DataSync
                     FailCount = 0;
                 }
 
-                if (AppMain.Instance.OnlineStatus == LoginStatus.Online)
+                if (AppMain.Instance.OnlineStatus == OnlineStatus.Online)
                 {
                     //心跳通信正常，正常状态
                     InfoEventArgs ie1 = new InfoEventArgs("");
@@ -198,7 +197,7 @@ namespace WinValriVel.Core.DataSync
                 //修改心跳间隔
                 heartBeatInterval = MinInterval;
                 SuccessCount = 0;
-                if (AppMain.Instance.OnlineStatus == LoginStatus.Online)
+                if (AppMain.Instance.OnlineStatus == OnlineStatus.Online)
                 {
                     // Only a change away from a valid beat counts as a failure, so a run of "11"
                     // replies raises one event, not one per reply.
@@ -240,7 +239,7 @@ namespace WinValriVel.Core.DataSync
                 IsLastHeartBeatValid = false;
                 SuccessCount = 0;
                 //触发心跳通信超时事件通知坐席
-                if (AppMain.Instance.OnlineStatus == LoginStatus.Online)
+                if (AppMain.Instance.OnlineStatus == OnlineStatus.Online)
                 {
                     InfoEventArgs ie1 = new InfoEventArgs("");
                     OnHeartBeatOnlineTimeout(ie1);

@@ -3,13 +3,10 @@ using System.IO;
 using System.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DataAccess.SQLCE.Legacy;                                          // 原有案件数据存取服务提供组件
-using DataAccess.SQLCE.NewV2;                                           // 新架构数据存取服务提供组件
 using WinValriVel.Core.Helper;
 using WinValriVel.Core.ImportAndExport;
 using WinValriVel.Core.ImportAndExport.RelationMap;
 using WinValriVel.ImportAndExportForm;
-using ElraTra.PINYIN;
 
 namespace WinValriVel.Core.ImportAndExport
 {

@@ -1,14 +1,14 @@
 namespace WinValriVel.Core.ImportAndExport
 {
     /// <summary>
-    /// Normal is 0, so a field left at its default reads as not deleted.
+    /// NOT_DELETED is 0, so a field left at its default reads as not deleted.
     /// </summary>
-    public enum EnumIsDeleted
+    public enum EnumLogicalDeleted
     {
         /// <summary>
         /// 正常
         /// </summary>
-        Normal,
+        NOT_DELETED,
         /// <summary>
         /// 删除
         /// </summary>

@@ -362,7 +362,7 @@ namespace WinValriVel.Core.Login
             // For an admin the system flag can only narrow SMS. If the product grants SMS,
             // SmsOnAdmin decides. If the product does not, SMS stays off whatever the flag says.
             // This must come after the product block, which sets isSmsEnabled.
-            if (clientLoginResult.UserRole == SystemRole.Admin && isSmsEnabled)
+            if (clientLoginResult.UserRole == UserRole.Admin && isSmsEnabled)
             {
                 //系统级产品权限中开通短信功能，admin登陆时，短信下的权限就取决于系统参数的设置。
                 this.isSmsEnabled = smsOnAdminEnabled;
@@ -370,7 +370,7 @@ namespace WinValriVel.Core.Login
             this.outBoundOnAdmin= getSysConfigResult.OutboundOnAdmin;
             // Same narrowing for outbound calls: product on and admin role means OutboundOnAdmin
             // decides.
-            if (this.outBoundEnabled && clientLoginResult.UserRole == SystemRole.Admin)
+            if (this.outBoundEnabled && clientLoginResult.UserRole == UserRole.Admin)
             {
                 this.outBoundEnabled = outBoundOnAdmin;
             }

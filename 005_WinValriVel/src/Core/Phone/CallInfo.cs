@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using WinValriVel.Core.Contact;
-using WinValriVel.Core.BoundLog.BoundLogData;
 using WinValriVel.Core.BoundLog;
 
 namespace WinValriVel.Core.Phone

@@ -6,13 +6,10 @@ using ElraTra.PushClient;
 using com.elratra.pushserver.protocol;
 
 using WinValriVel.Core.Config;
-using WinValriVel.Core.Log;
 using WinValriVel.Core.Contact;
 
-using WinValriVel.Plugins;
 using WinValriVel.Core.BoundLog;
 using System.Windows.Forms;
-using WinValriVel.Core.BoundLog.BoundLogData;
 using log4net;
 using WinValriVel.DialerForm;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using Model;
 using WinValriVel.PromotionForm;
 using WinValriVel.Core.Helper;
 

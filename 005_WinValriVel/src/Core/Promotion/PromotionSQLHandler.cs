@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using WinValriVel.Core.Member;
-using ElraTra.Common.Configuration;
 using log4net;
 using System.Data.SqlServerCe;
 

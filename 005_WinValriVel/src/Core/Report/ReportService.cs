@@ -160,7 +160,7 @@ namespace WinValriVel.Core.Report
             string dateTimeForLength = "10";
 
             // Only 日查询 means by day; every other time type is handled as by month.
-            if (queryTimeType == QueryReportTimeType.日查询)
+            if (queryTimeType == QueryReportTimeType.Day)
             {
                 // The parameters are DateTime values, so reassigning them does not affect the
                 // caller. Day mode widens the range to whole days. For example, 2015-03-05 14:30
@@ -202,7 +202,7 @@ namespace WinValriVel.Core.Report
             // totals row covers a different period than the detail rows.
             string sqlStr = QueryConsumeReportSqlForTotal;
 
-            if (queryTimeType == QueryReportTimeType.日查询)
+            if (queryTimeType == QueryReportTimeType.Day)
             {
                 dateTimeForStart = dateTimeForStart.Date;
                 dateTimeForEnd = dateTimeForEnd.Date.AddDays(1); ;
@@ -288,7 +288,7 @@ namespace WinValriVel.Core.Report
         public static string MakeUpQueryProductReportSQL(QueryReportTimeType queryTimeType, DateTime dateTimeForStart, DateTime dateTimeForEnd)
         {
             string sqlStr = QueryProductsReportSql;
-            if (queryTimeType == QueryReportTimeType.日查询)
+            if (queryTimeType == QueryReportTimeType.Day)
             {
                 dateTimeForStart = dateTimeForStart.Date;
                 dateTimeForEnd = dateTimeForEnd.Date.AddDays(1);
@@ -313,7 +313,7 @@ namespace WinValriVel.Core.Report
         {
             // Keep these window rules the same as in MakeUpQueryProductReportSQL.
             string sqlStr = QueryProductsReportSqlForTotal;
-            if (queryTimeType == QueryReportTimeType.日查询)
+            if (queryTimeType == QueryReportTimeType.Day)
             {
                 dateTimeForStart = dateTimeForStart.Date;
                 dateTimeForEnd = dateTimeForEnd.Date.AddDays(1);
@@ -398,7 +398,7 @@ namespace WinValriVel.Core.Report
         public static string MakeUpQueryCustomerReportSQL(QueryReportTimeType queryTimeType, DateTime dateTimeForStart, DateTime dateTimeForEnd)
         {
             string sqlStr = QueryCustomersReportSql;
-            if (queryTimeType == QueryReportTimeType.日查询)
+            if (queryTimeType == QueryReportTimeType.Day)
             {
                 dateTimeForStart = dateTimeForStart.Date;
                 dateTimeForEnd = dateTimeForEnd.Date.AddDays(1);
@@ -423,7 +423,7 @@ namespace WinValriVel.Core.Report
         {
             // Keep these window rules the same as in MakeUpQueryCustomerReportSQL.
             string sqlStr = QueryCustomersReportSqlForTotal;
-            if (queryTimeType == QueryReportTimeType.日查询)
+            if (queryTimeType == QueryReportTimeType.Day)
             {
                 dateTimeForStart = dateTimeForStart.Date;
                 dateTimeForEnd = dateTimeForEnd.Date.AddDays(1);
@@ -522,7 +522,7 @@ namespace WinValriVel.Core.Report
 
             // This length is cut from the style 102 date: 10 keeps yyyy.mm.dd and 7 keeps yyyy.mm.
             string dateTimeForLength = "10";
-            if (queryTimeType == QueryReportTimeType.日查询)
+            if (queryTimeType == QueryReportTimeType.Day)
             {
                 dateTimeForStart = dateTimeForStart.Date;
                 dateTimeForEnd = dateTimeForEnd.Date.AddDays(1);
@@ -585,7 +585,7 @@ namespace WinValriVel.Core.Report
                 sqlStr = QueryAllInCallBoundReportSqlForTotal;
             }
             string dateTimeForLength = "10";
-            if (queryTimeType == QueryReportTimeType.日查询)
+            if (queryTimeType == QueryReportTimeType.Day)
             {
                 dateTimeForStart = dateTimeForStart.Date;
                 dateTimeForEnd = dateTimeForEnd.Date.AddDays(1);

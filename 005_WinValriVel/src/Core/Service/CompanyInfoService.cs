@@ -1,7 +1,6 @@
 using System;
 using WinValriVel.Core.ServerRequest;
 using WinValriVel.Core.ServerRequest.Results;
-using ValriVelCore.Public.Ctrl;
 using ValriVelCore;
 
 

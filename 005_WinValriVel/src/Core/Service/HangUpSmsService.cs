@@ -585,8 +585,8 @@ namespace WinValriVel.Core.Service
         /// <returns></returns>
         public static string GetRentarelAccessKey()
         {
-            string url = AppMain.Instance.LoginInfo.AuthResult.AppNodeUrl + ServerUrls.GetRentarelAccessKey;
-            string result = ServerRequest.ServerRequest.GetRentarelAccessKey(url);
+            string url = AppMain.Instance.LoginInfo.AuthResult.AppNodeUrl + ServerUrls.GetVsoftAccessKey;
+            string result = ServerRequest.ServerRequest.GetVsoftAccessKey(url);
             return result;
         }
 

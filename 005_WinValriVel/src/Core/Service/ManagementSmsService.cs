@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using WinValriVel.Core.ServerRequest.Results;
 using System.Data;
-using ValriVelCore.Public.Ctrl;
 
 namespace WinValriVel.Core.Service
 {

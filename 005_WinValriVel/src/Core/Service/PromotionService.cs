@@ -4,11 +4,9 @@ namespace WinValriVel.Core.Service
     using ValriVelCore.Helper;
     using System;
     using WinValriVel.Core;
-    using WinValriVel.Core.Operation;
     using WinValriVel.Core.ServerRequest;
     using WinValriVel.Core.ServerRequest.Results;
     using WinValriVel.Core.Promotion;
-    using WinValriVel.Core.API;
 
     public class PromotionService
     {

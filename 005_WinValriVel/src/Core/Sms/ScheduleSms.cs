@@ -1,7 +1,7 @@
 namespace WinValriVel.Core.Sms
 {
     /// <summary>
-    /// Numbers line up with SendType: No and JustSms are 0, Yes and ScheduleSms are 1.
+    /// Numbers line up with SendType: No and Normal are 0, Yes and ScheduleSms are 1.
     /// </summary>
     public enum ScheduleSms
     {

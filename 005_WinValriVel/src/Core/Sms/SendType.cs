@@ -8,7 +8,7 @@ namespace WinValriVel.Core.Sms
         /// <summary>
         /// 普通立即发送
         /// </summary>
-        JustSms,
+        Normal,
         /// <summary>
         /// 定时发送
         /// </summary>

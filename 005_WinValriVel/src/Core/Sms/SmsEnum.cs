@@ -38,33 +38,6 @@ namespace WinValriVel.Core.Sms
     }
 
     /// <summary>
-    /// 发送类型枚举类
-    /// </summary>
-    public enum SendType
-    {
-        /// <summary>
-        ///批量发送
-        /// </summary>
-        [Description("批量发送")]
-        MassSend,
-        /// <summary>
-        /// 闪信发送
-        /// </summary>
-        [Description("闪信发送")]
-        FlashMessageSend,
-        /// <summary>
-        /// 文件发送
-        /// </summary>
-        [Description("Excel文件发送")]
-        FileSend,
-        /// <summary>
-        /// 文本发送
-        /// </summary>
-        [Description("文本发送")]
-        TextSend
-    }
-
-    /// <summary>
     /// 各个类型的列名的定义
     /// </summary>
     public enum SendTypeColumnNameDefinition

@@ -103,7 +103,7 @@ namespace WinValriVel.Core.Sms
 
         public void RunTask()
         {
-            if (AppMain.Instance.OnlineStatus == OnlineStatusType.Online)
+            if (AppMain.Instance.OnlineStatus == OnlineStatus.Online)
             {
                 // Being online resets the wait to 60 s after any offline backoff.
                 taskInterval = MinInterval;

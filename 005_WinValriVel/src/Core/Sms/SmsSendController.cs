@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
-using MT.WindowsUI;
 using ElraTra.Common.JSON;
 using WinValriVel.SmsForm;
 
 using log4net;
-using WinValriVel.Core.BaseSetting;
 using WinValriVel.Core.Contact;
 
 namespace WinValriVel.Core.Sms
@@ -139,7 +137,7 @@ namespace WinValriVel.Core.Sms
                             {
                                 content = content.Replace("$客户性别$", "女士");
                             }
-                            else if (linkman.Gender == Gender.NotSet)
+                            else if (linkman.Gender == Gender.Unknown)
                             {
                                 content = content.Replace("$客户性别$", string.Empty);
                             }

@@ -37,7 +37,7 @@ namespace WinValriVel.Core.Task
         public static string GetUndoneTaskCount()
         {
             // Counts only tasks that are not deleted, not finished and due today or later, the
-            // same test as TaskInTime.NotFinished. Tasks due before today are not counted.
+            // same test as TaskInTime.UnDone. Tasks due before today are not counted.
             string strSQL = "select Count(*) from T_Task where Is_Deleted='0' ";
             string strTemp = string.Format("and Is_Accomplished='0' and End_Time >= CONVERT(datetime, '{0}', 112)",
                 DateTime.Now.ToString("yyyyMMdd"));
@@ -59,7 +59,7 @@ namespace WinValriVel.Core.Task
             {
                 conditionTime = string.Empty;
             }
-            else if (taskInTime == TaskInTime.NotFinished)
+            else if (taskInTime == TaskInTime.UnDone)
             {
                 // CONVERT style 112 reads yyyyMMdd, so the comparison is against today's midnight.
                 // Anything due today or later counts, at any hour.
@@ -206,7 +206,7 @@ namespace WinValriVel.Core.Task
             string conditionTime = string.Empty;
             // These clauses start with "where" because the base query has none. Any other filter
             // leaves conditionTime empty and counts every row in T_Task.
-            if (taskInTime == TaskInTime.NotFinished)
+            if (taskInTime == TaskInTime.UnDone)
             {
                 conditionTime =string.Format("where T_Task.Is_Accomplished='0' and T_Task.End_Time >= CONVERT(datetime, '{0}', 112)",
                     DateTime.Now.ToString("yyyyMMdd"));
@@ -255,7 +255,7 @@ namespace WinValriVel.Core.Task
             string taskFrom = string.Empty;
             // The result stays "" for None and whenever the linked contact or call record isn't
             // found.
-            if (type == TaskType.None)
+            if (type == TaskType.Normal)
             {
                 taskFrom = "";
             }

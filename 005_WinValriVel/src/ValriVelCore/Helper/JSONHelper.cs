@@ -20,6 +20,10 @@ namespace ValriVelCore.Helper
             return null;
         }
 
+        public static bool GetBoolean(JSONObject json, string key) {
+            return GetBoolean(json, key, false);
+        }
+
         public static bool GetBoolean(JSONObject json, string key, bool defautValue) { 
             string strValue = GetString(json, key); 
             if (strValue == null)

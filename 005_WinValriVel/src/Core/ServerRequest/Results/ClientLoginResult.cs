@@ -303,7 +303,7 @@ namespace WinValriVel.Core.ServerRequest.Results
             this.entShortName = JSONHelper.GetString(extInfo, "entShortName");
 
             // 企业类型
-            this.entType = (EntType)JSONHelper.GetInt(extInfo, "entType", (int)EntType.Steady);
+            this.entType = (EntType)JSONHelper.GetInt(extInfo, "entType", (int)EntType.Normal);
 
             // 分支ID
             this.sdId = JSONHelper.GetString(extInfo, "sdId");

@@ -4,7 +4,6 @@ using ElraTra.Common.JSON;
 using ValriVelCore.Helper;
 using WinValriVel.Core.Config;
 using WinValriVel.Core;
-using WinValriVel.Core.Utils;
 
 namespace WinValriVel.Core.ServerRequest.Results
 {

@@ -4,7 +4,6 @@ using System.Text;
 using ElraTra.Common.JSON;
 
 using log4net;
-using WinValriVel.Core.BaseSetting;
 using ValriVelCore.Helper;
 
 namespace WinValriVel.Core.ServerRequest.Results

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using ElraTra.Common.JSON;
-using WinValriVel.Core.Entity;
 using ValriVelCore.Helper;
 using WinValriVel.Core;
 

@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using WinValriVel.Core;
 using WinValriVel.Core.Login;
+using WinValriVel.Core.ServerRequest.Results;
 using Xunit;
 
 namespace WinValriVel.Tests
@@ -18,7 +19,10 @@ namespace WinValriVel.Tests
             string data = Path.Combine(Application.StartupPath, "Data");
             if (Directory.Exists(data))
                 Directory.Delete(data, true);
-            AppMain.Instance.LoginInfo = new LoginInfo();
+            LoginInfo loginInfo = new LoginInfo();
+            loginInfo.AuthResult = new AuthAndRouteResult();
+            loginInfo.ClientLoginResult = new ClientLoginResult();
+            AppMain.Instance.LoginInfo = loginInfo;
             AppMain.Instance.StartApp();
         }
 

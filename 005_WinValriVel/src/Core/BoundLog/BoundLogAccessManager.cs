@@ -436,7 +436,7 @@ namespace WinValriVel.Core.BoundLog
             System.Data.DataTable boundLogDT = AppMain.Instance.DaoForSqlServerCe.ExecuteSqlQuery(@"SELECT T_Linkman.ID AS Linkman_ID, T_Linkman.Name, T_BoundInfo.Is_Read, T_BoundLog.ID, T_BoundLog.Call_ID, T_BoundLog.Call_Type, T_BoundLog.Is_Answered, T_BoundLog.Oppsite_Number, T_BoundLog.My_Number, T_BoundLog.CDR_Status, T_BoundLog.Start_Time, T_BoundLog.Duration, T_BoundLog.Agent_Tel, T_BoundLog.Creator_ID, T_BoundLog.Creator_Agent_Tel, T_BoundLog.Create_Time, T_BoundLog.Modify_Time, T_BoundLog.Version, T_BoundLog.Is_Deleted
                                        FROM T_BoundLog
                                        LEFT JOIN T_BoundInfo ON T_BoundInfo.Call_ID = T_BoundLog.Call_ID LEFT JOIN T_Linkman ON T_Linkman.ID = T_BoundInfo.Linkman_ID and T_Linkman.Is_Deleted = 0
-                                       WHERE T_BoundLog.Is_Deleted = 0 and T_BoundLog.ID = @Call_ID
+                                       WHERE T_BoundLog.Is_Deleted = 0 and T_BoundLog.Call_ID = @Call_ID
                                        ORDER BY T_BoundLog.Start_Time DESC", paramters);
             if (boundLogDT != null)
             {

@@ -4,7 +4,6 @@ using System.Drawing;
 using DataAccess;
 using WinValriVel.Core.Helper;
 using WinValriVel.BaseForm;
-using WinValriVel.PublicRes.Style;
 
 namespace WinValriVel.NotifyForm
 {

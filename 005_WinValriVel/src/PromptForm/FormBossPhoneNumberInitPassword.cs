@@ -1,4 +1,3 @@
-using WinValriVel.Core.FenlaNo;
 using System;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;

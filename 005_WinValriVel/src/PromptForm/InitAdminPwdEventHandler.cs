@@ -1,0 +1,4 @@
+namespace WinValriVel.PromptForm
+{
+    public delegate void InitAdminPwdEventHandler(string adminNo, string password);
+}

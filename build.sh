@@ -4,6 +4,7 @@
 set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+export FONTCONFIG_FILE="$PWD/fonts.conf"
 dotnet build Enterprise.sln -nologo -v:q || exit 1
 [ "${1:-}" = "test" ] || exit 0
 testdir=tests/WinValriVel.Tests/bin/Debug/net48

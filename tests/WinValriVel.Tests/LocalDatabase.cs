@@ -23,7 +23,7 @@ namespace WinValriVel.Tests
             loginInfo.AuthResult = new AuthAndRouteResult();
             loginInfo.ClientLoginResult = new ClientLoginResult();
             AppMain.Instance.LoginInfo = loginInfo;
-            AppMain.Instance.StartApp();
+            AppMain.Instance.OpenUserData();
         }
 
         public void Dispose()

@@ -12,7 +12,6 @@ namespace WinValriVel.BaseForm
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(300, 200);
-            this.Font = new System.Drawing.Font("宋体", 9F);
             this.Name = "BaseForm";
             this.Padding = new System.Windows.Forms.Padding(3, 24, 3, 3);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

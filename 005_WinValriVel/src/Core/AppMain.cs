@@ -1,9 +1,16 @@
 using System.Windows.Forms;
 using DataAccess;
+using WinValriVel.Core.Bulletin;
 using WinValriVel.Core.Config;
+using WinValriVel.Core.DataSync;
 using WinValriVel.Core.Helper;
 using WinValriVel.Core.Login;
+using WinValriVel.Core.ServerRequest;
 using WinValriVel.Core.ServerRequest.Results;
+using WinValriVel.Core.Service;
+using WinValriVel.Core.Sms;
+using WinValriVel.Core.SwitchEnt;
+using WinValriVel.NotifyForm;
 
 namespace WinValriVel.Core
 {
@@ -22,6 +29,12 @@ namespace WinValriVel.Core
         }
 
         private OnlineStatus m_OnlineStatus = OnlineStatus.Online;
+        private HeartBeat heartBeat;
+        private DataSync.DataSync dataSync;
+        private BulletinService bulletinService;
+        private SmsTemplateService smsTemplateService;
+        private SwitchEntService switchEntService;
+        private FormRelogin formRelogin;
 
         public LoginInfo LoginInfo { get; set; }
 
@@ -53,13 +66,48 @@ namespace WinValriVel.Core
         }
 
         /// <summary>
-        /// 登录后打开用户的数据目录、数据库和用户配置
+        /// 登录后打开用户的数据目录、数据库和用户配置，启动心跳、数据同步、公告、短信模板、切换企业和短信状态报告
         /// </summary>
         public void StartApp()
         {
+            OpenUserData();
+            string appNodeUrl = LoginInfo.AuthResult.AppNodeUrl;
+
+            // 在界面线程上创建，心跳线程通过它的Invoke显示
+            formRelogin = new FormRelogin();
+            System.IntPtr handle = formRelogin.Handle;
+            heartBeat = new HeartBeat();
+            heartBeat.HeartBeatOnlineValid += delegate { OnlineStatus = OnlineStatus.Online; };
+            heartBeat.HeartBeatOfflineValid += delegate { OnlineStatus = OnlineStatus.Online; };
+            heartBeat.HeartBeatOnlineTimeout += delegate { OnlineStatus = OnlineStatus.Offline; };
+            heartBeat.HeartBeatOnlineInvalidUpToCount += delegate { formRelogin.Start(true); };
+            heartBeat.HeartBeatOfflineInvalid += delegate { formRelogin.Start(true); };
+            heartBeat.Start();
+
+            dataSync = new DataSync.DataSync();
+            dataSync.Start(appNodeUrl + ServerUrls.SyncData, ConnectionString);
+            bulletinService = new BulletinService();
+            bulletinService.Start();
+            smsTemplateService = new SmsTemplateService();
+            smsTemplateService.Init(ValriVelHelper.GetUserDataPath(AppStartupPath, UserKey()));
+            smsTemplateService.Start();
+            switchEntService = new SwitchEntService();
+            switchEntService.Start();
+            SmsReportTask.Instance.Start();
+        }
+
+        private string UserKey()
+        {
+            return ValriVelHelper.GenerateUserKey(LoginInfo.EntId, LoginInfo.EntName, LoginInfo.LoginName);
+        }
+
+        /// <summary>
+        /// 打开用户的数据目录、数据库和用户配置
+        /// </summary>
+        public void OpenUserData()
+        {
             string appPath = AppStartupPath;
-            string userKey = ValriVelHelper.GenerateUserKey(LoginInfo.EntId, LoginInfo.EntName, LoginInfo.LoginName);
-            string userDataPath = ValriVelHelper.GetUserDataPath(appPath, userKey);
+            string userDataPath = ValriVelHelper.GetUserDataPath(appPath, UserKey());
             ValriVelHelper.CreateUserDataFolder(userDataPath);
             string dbPath = ValriVelHelper.GetUserDBPath(userDataPath);
             ValriVelHelper.CreateDatabaseFile(appPath, dbPath);
@@ -71,14 +119,27 @@ namespace WinValriVel.Core
             UserConfig.Instance.UserDataFolder = userDataPath;
             UserConfig.Instance.UserConfigFileName = "usrdata.nsconfig";
             UserConfig.Instance.Init();
-            logger.Info("StartApp: " + dbPath);
+            logger.Info("打开用户数据: " + dbPath);
         }
 
         /// <summary>
-        /// 关闭StartApp打开的数据库，未启动时什么也不做
+        /// 停止StartApp启动的服务并关闭数据库；没有启动的不做处理
         /// </summary>
         public void StopApp()
         {
+            if (heartBeat != null) heartBeat.Stop();
+            if (dataSync != null) dataSync.Stop();
+            if (bulletinService != null) bulletinService.Stop();
+            if (smsTemplateService != null) smsTemplateService.Stop();
+            if (switchEntService != null) switchEntService.Stop();
+            if (heartBeat != null) SmsReportTask.Instance.Stop();
+            if (formRelogin != null) formRelogin.Dispose();
+            heartBeat = null;
+            dataSync = null;
+            bulletinService = null;
+            smsTemplateService = null;
+            switchEntService = null;
+            formRelogin = null;
             if (DaoForSqlServerCe != null)
             {
                 DaoForSqlServerCe.CloseConnection();

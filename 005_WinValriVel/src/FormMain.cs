@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using ElraTra.Common.UI;
+using WinValriVel.ColorTable;
+using WinValriVel.Core;
+using WinValriVel.Core.Config;
+using WinValriVel.NotifyForm;
+
+namespace WinValriVel
+{
+    /// <summary>
+    /// 主窗体：上方为功能栏，左侧为各功能的导航，右侧panelContent显示导航打开的页面
+    /// </summary>
+    public partial class FormMain : BaseForm.BaseForm
+    {
+        public enum ShowHomeInfoType
+        {
+            Home,
+            MyTask
+        }
+
+        /// <summary>
+        /// 功能栏按钮对应的导航：第一次选中时创建并放入左侧，以后只是切换到前面
+        /// </summary>
+        private class Section
+        {
+            public ButtonWithGlassStyle Button;
+            public Func<UserControl> Create;
+            public Action<UserControl> Select;
+            public UserControl Navigation;
+        }
+
+        private readonly List<Section> sections = new List<Section>();
+        private bool isLogout;
+
+        public FormMain()
+        {
+            InitializeComponent();
+            this.panelWithFillStyleTop.ColorStructFor4LevelLinearGradient = ColorTableForWinValriVel.COLOR_FORM_DATA_TITLE_NORMAL;
+            this.panelWithFillStyleBottom.ColorStructFor4LevelLinearGradient = ColorTableForWinValriVel.COLOR_FORM_MAIN_FOOTER;
+            this.labelUser.Text = AppMain.Instance.LoginInfo.EntName + "  " + AppMain.Instance.LoginInfo.LoginName;
+            ShowOnlineStatus();
+        }
+
+        /// <summary>
+        /// 在功能栏加一个按钮，选中时显示该功能的导航
+        /// </summary>
+        private Section AddSection(string text, Func<UserControl> create, Action<UserControl> select)
+        {
+            ButtonWithGlassStyle button = new ButtonWithGlassStyle();
+            button.IsActiveExtProperty = true;
+            button.BackColor = Color.Transparent;
+            button.Size = new Size(84, 28);
+            button.Margin = new Padding(2, 4, 2, 2);
+            button.Text = text;
+            Section section = new Section { Button = button, Create = create, Select = select };
+            button.Click += delegate { ShowSection(section); };
+            this.flowLayoutPanelSections.Controls.Add(button);
+            sections.Add(section);
+            return section;
+        }
+
+        private void ShowSection(Section section)
+        {
+            if (section.Navigation == null || section.Navigation.IsDisposed)
+            {
+                section.Navigation = section.Create();
+                section.Navigation.Dock = DockStyle.Fill;
+                this.panelNavigation.Controls.Add(section.Navigation);
+            }
+            section.Navigation.BringToFront();
+            foreach (Section other in sections)
+                other.Button.ColorStructForNormal = other == section ? ColorTableForWinValriVel.COLOR_FORM_DATA_TITLE_FOCUS : ColorTableForWinValriVel.COLOR_BTN_NORMAL;
+            section.Select(section.Navigation);
+        }
+
+        private void FormMain_Load(object sender, EventArgs e)
+        {
+            if (sections.Count > 0)
+                ShowSection(sections[0]);
+        }
+
+        private void timerOnlineStatus_Tick(object sender, EventArgs e)
+        {
+            ShowOnlineStatus();
+        }
+
+        private void ShowOnlineStatus()
+        {
+            bool online = AppMain.Instance.OnlineStatus == OnlineStatus.Online;
+            this.labelOnlineStatus.Text = online ? "在线" : "离线";
+            this.labelOnlineStatus.ForeColor = online ? Color.FromArgb(30, 130, 60) : Color.FromArgb(200, 60, 30);
+        }
+
+        private void linkLabelLogout_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            isLogout = true;
+            Program.Root.Logout();
+        }
+
+        /// <summary>
+        /// 用户关闭主窗体时按设置退出或最小化；没有设置过时询问，可记住选择
+        /// </summary>
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (isLogout || e.CloseReason != CloseReason.UserClosing)
+                return;
+            if (!UserConfig.Instance.GetBoolean("IsSelectCloseType"))
+            {
+                using (FormMinPrompt prompt = new FormMinPrompt())
+                {
+                    if (prompt.ShowDialog(this) != DialogResult.OK)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                }
+            }
+            if (UserConfig.Instance.GetBoolean("CloseApp"))
+            {
+                isLogout = true;
+                Program.CloseApp();
+            }
+            else
+            {
+                e.Cancel = true;
+                this.WindowState = FormWindowState.Minimized;
+            }
+        }
+    }
+}

@@ -1,0 +1,312 @@
+// Part of the platform stand-in: the HTTP endpoints the client calls. Every request is a form POST;
+// every reply body is form-URL-encoded UTF-8 (the client URL-decodes the whole body) and carries
+// returnCode. Sign-in sets a JSESSIONID cookie that later calls are keyed on.
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Web;
+using System.Web.Script.Serialization;
+
+namespace PlatformServer
+{
+    public class HttpApi
+    {
+        private readonly Platform m_Platform;
+        private readonly HttpListener m_Listener = new HttpListener();
+        private readonly JavaScriptSerializer m_Json = new JavaScriptSerializer();
+        private readonly int m_Port;
+        private Thread m_Thread;
+
+        public HttpApi(Platform platform, int port)
+        {
+            m_Platform = platform;
+            m_Port = port;
+            m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        }
+
+        public string BaseUrl
+        {
+            get { return "http://127.0.0.1:" + m_Port + "/"; }
+        }
+
+        public void Start()
+        {
+            m_Listener.Start();
+            m_Thread = new Thread(Run) { IsBackground = true, Name = "PlatformHttp" };
+            m_Thread.Start();
+        }
+
+        public void Stop()
+        {
+            m_Listener.Stop();
+        }
+
+        private void Run()
+        {
+            while (m_Listener.IsListening)
+            {
+                HttpListenerContext context;
+                try
+                {
+                    context = m_Listener.GetContext();
+                }
+                catch (Exception)
+                {
+                    return;
+                }
+                ThreadPool.QueueUserWorkItem(_ => Serve(context));
+            }
+        }
+
+        private void Serve(HttpListenerContext context)
+        {
+            string path = "/" + string.Join("/", context.Request.Url.AbsolutePath.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries));
+            string body;
+            using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
+                body = reader.ReadToEnd();
+            NameValueCollection form = HttpUtility.ParseQueryString(body, Encoding.UTF8);
+            foreach (string key in context.Request.QueryString.AllKeys)
+                if (key != null && form[key] == null)
+                    form[key] = context.Request.QueryString[key];
+            Cookie cookie = context.Request.Cookies["JSESSIONID"];
+            Request request = new Request { Path = path, Form = form, SessionId = cookie != null ? cookie.Value : null };
+            string reply;
+            lock (m_Platform.Lock)
+                reply = Handle(request);
+            Console.WriteLine("{0} {1} {2} -> {3}", DateTime.Now.ToString("HH:mm:ss"), path, Shorten(body), Shorten(reply));
+            if (request.NewSessionId != null)
+                context.Response.AppendHeader("Set-Cookie", "JSESSIONID=" + request.NewSessionId + "; Path=/");
+            byte[] bytes = Encoding.UTF8.GetBytes(HttpUtility.UrlEncode(reply ?? string.Empty, Encoding.UTF8));
+            context.Response.StatusCode = reply == null ? 404 : 200;
+            context.Response.ContentType = "text/plain; charset=utf-8";
+            context.Response.ContentLength64 = bytes.Length;
+            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            context.Response.Close();
+        }
+
+        private static string Shorten(string text)
+        {
+            return text.Length > 160 ? text.Substring(0, 160) + "…" : text;
+        }
+
+        public class Request
+        {
+            public string Path;
+            public NameValueCollection Form;
+            public string SessionId;
+            public string NewSessionId;
+        }
+
+        private string Reply(string code, string message, params object[] keysAndValues)
+        {
+            Dictionary<string, object> reply = new Dictionary<string, object>();
+            reply["returnCode"] = code;
+            reply["returnMsg"] = message;
+            for (int i = 0; i + 1 < keysAndValues.Length; i += 2)
+                reply[(string)keysAndValues[i]] = keysAndValues[i + 1];
+            return m_Json.Serialize(reply);
+        }
+
+        protected virtual string Handle(Request r)
+        {
+            switch (r.Path)
+            {
+                case "/sdm/authAndRouteSupportMigrate.action": return AuthAndRoute(r);
+                case "/sdm/loginByToken.action": return LoginByToken(r);
+                case "/privilege/clientLogin3.action":
+                case "/privilege/UDBclientLogin.action": return ClientLogin(r);
+                case "/realnameAuth/checkAuthStatus.action": return Reply("00", "已实名认证");
+                case "/privilege/getSysConfigSupportLimit.action": return SysConfig(r);
+                case "/business/getEntConfigSupportSignature.action": return Reply("00", "", "extraInfo", new Dictionary<string, object>());
+                case "/business/queryEntInfo.action": return QueryEntInfo(r);
+                case "/doHeartbeat.action": return m_Platform.Session(r.SessionId) != null ? "00" : "11";
+                case "/SyncDataNew.do": return SyncData(r);
+                case "/bulletin/getBulletinsAfterLogin.action": return Bulletins(r);
+                case "/sysSmsTmpl/getSysSmsTmpls.action": return SysSmsTemplates(r);
+                case "/business/getSwitchableEntList.action": return SwitchableEntList(r);
+                case "/sdm/webMigrate.action": return WebMigrate(r);
+                case "/sdm/queryMigrateSchedule.action": return QueryMigrateSchedule(r);
+                default: return null;
+            }
+        }
+
+        private Dictionary<string, object> AuthInfo(Dictionary<string, object> account)
+        {
+            Dictionary<string, object> ent = m_Platform.Enterprise((string)account["entId"]);
+            return new Dictionary<string, object>
+            {
+                { "appType", "1" }, { "entId", ent["entId"] }, { "loginName", account["phone"] }, { "agentTel", ent["agentTel"] },
+                { "tokenId", Guid.NewGuid().ToString("N") }, { "sessionIdOfSameUser", "" }, { "nodeUrlOfSameUser", "" },
+                { "appNodeUrl", BaseUrl }, { "pushNodeUrl", "" }, { "newClientDownloadUrl", "" },
+                { "isDefaultPwd", false }, { "provinceId", "" }, { "telList", new object[] { account["phone"] } }
+            };
+        }
+
+        private string AuthAndRoute(Request r)
+        {
+            Dictionary<string, object> account = m_Platform.FindAccount(r.Form["lv"]);
+            if (account == null || (string)account["password"] != r.Form["pw"])
+                return Reply("10", "手机号码或密码错误");
+            Dictionary<string, object> ent = m_Platform.Enterprise((string)account["entId"]);
+            if (Platform.Flag(ent, "migrating"))
+                return Reply("24", "企业数据需要迁移", "entId", ent["entId"]);
+            string adminNo = r.Form["adminNo"];
+            if (Platform.Flag(account, "needAdminNo"))
+            {
+                if (string.IsNullOrEmpty(adminNo))
+                    return Reply("22", "请输入企业的管理员号码");
+                if (adminNo != (string)ent["adminNo"])
+                    return Reply("10", "管理员号码不正确");
+            }
+            r.NewSessionId = m_Platform.OpenSession(account);
+            return Reply("00", "认证成功", "extraInfo", AuthInfo(account));
+        }
+
+        private string LoginByToken(Request r)
+        {
+            Dictionary<string, object> account = m_Platform.FindAccountByToken(r.Form["tokenId"]);
+            if (account == null)
+                return Reply("10", "令牌无效或已过期");
+            r.NewSessionId = m_Platform.OpenSession(account);
+            return Reply("00", "认证成功", "extraInfo", AuthInfo(account));
+        }
+
+        private Dictionary<string, object> SessionAccount(Request r)
+        {
+            Dictionary<string, object> account = m_Platform.Session(r.SessionId);
+            if (account == null && r.Form["tokenId"] != null)
+                account = m_Platform.FindAccountByToken(r.Form["tokenId"]);
+            return account;
+        }
+
+        private string ClientLogin(Request r)
+        {
+            Dictionary<string, object> account = SessionAccount(r);
+            if (account == null)
+                return Reply("11", "会话已失效，请重新登录");
+            Dictionary<string, object> ent = m_Platform.Enterprise((string)account["entId"]);
+            Dictionary<string, object> prod = new Dictionary<string, object>
+            {
+                { "prodId", "P1" }, { "prodName", "企业通讯助手" }, { "smsTariffRemind", "" }, { "smsFreeAmount", 100 },
+                { "smsFreeAmountMessage", "" }, { "smsSendLimit", 1000 }, { "smsOutSideProdInfoEnabled", "false" },
+                { "funcs", new object[] { "baseFunction_bz", "smsHangup_bz", "smsSignature_bz", "promotion_bz",
+                    new Dictionary<string, object> { { "ewap", new Dictionary<string, object> { { "type", "ewap" }, { "url", BaseUrl + "web/ewap.action" } } } } } }
+            };
+            return Reply("00", "登录成功", "extraInfo", new Dictionary<string, object>
+            {
+                { "entId", ent["entId"] }, { "entName", ent["entName"] }, { "entAlias", ent["entName"] }, { "entShortName", ent["entName"] },
+                { "entType", 1 }, { "sdId", "1" }, { "adId", "1" }, { "areaCode", ent["areaCode"] }, { "telCode", ent["areaCode"] },
+                { "weatherCode", "" }, { "agentTel", ent["agentTel"] }, { "agentTelCount", 1 }, { "bindingTels", account["phone"] },
+                { "terminalType", 1 }, { "loginName", account["phone"] }, { "userId", account["userId"] }, { "userRole", account["userRole"] },
+                { "entProd", prod }
+            });
+        }
+
+        private string SysConfig(Request r)
+        {
+            if (SessionAccount(r) == null)
+                return Reply("11", "会话已失效，请重新登录");
+            return Reply("00", "", "extraInfo", new Dictionary<string, object>
+            {
+                { "telProdEnabled", false }, { "smsOnAdmin", true }, { "outboundOnAdmin", true }, { "callLogClassification", true },
+                { "smsCaller", new Dictionary<string, object> { { "selectEnabled", false }, { "defaultNo", "accessNo" }, { "sortRule", "telNoFirst" }, { "listRange", new object[0] } } }
+            });
+        }
+
+        private string QueryEntInfo(Request r)
+        {
+            Dictionary<string, object> account = SessionAccount(r);
+            if (account == null)
+                return Reply("11", "会话已失效，请重新登录");
+            Dictionary<string, object> ent = m_Platform.Enterprise((string)account["entId"]);
+            return Reply("00", "", "extraInfo", new Dictionary<string, object>
+            {
+                { "linkTel", account["phone"] },
+                { "bindingTel", new object[] { new Dictionary<string, object> { { (string)ent["agentTel"], account["phone"] } } } },
+                { "adminNo", ent["adminNo"] }, { "prod", new Dictionary<string, object> { { "prodId", "P1" }, { "funcs", "" } } },
+                { "merger", new Dictionary<string, object> { { "merged", false }, { "isMergedEnt", false } } },
+                { "opened", true }, { "funcInfo", new Dictionary<string, object>() }, { "funcExt", new Dictionary<string, object>() }
+            });
+        }
+
+        /// <summary>
+        /// Pull (download=1): rows newer than version, paged. Commit: rows stored under new versions.
+        /// Replies are "&lt;version&gt;{json}"; -1 means the session is gone.
+        /// </summary>
+        private string SyncData(Request r)
+        {
+            Dictionary<string, object> account = m_Platform.Session(r.SessionId);
+            if (account == null)
+                return "-1";
+            string entId = (string)account["entId"];
+            Dictionary<string, object> data = (Dictionary<string, object>)m_Json.DeserializeObject(r.Form["data"] ?? "{}");
+            string table = data.Where(kv => kv.Value is object[]).Select(kv => kv.Key).FirstOrDefault();
+            if (table == null)
+                return "0{}";
+            if (r.Form["download"] == "1")
+            {
+                int version;
+                int.TryParse(r.Form["version"], out version);
+                int start = data.ContainsKey("startIndex") ? Convert.ToInt32(data["startIndex"]) : 0;
+                int size = data.ContainsKey("pageSize") ? Convert.ToInt32(data["pageSize"]) : 200;
+                List<Dictionary<string, object>> rows = m_Platform.RowsAfter(entId, table, version);
+                List<Dictionary<string, object>> page = rows.Skip(start).Take(size).ToList();
+                int serverVersion = rows.Count == 0 ? version : rows.Max(x => int.Parse((string)x["Version"]));
+                Dictionary<string, object> reply = new Dictionary<string, object> { { "dataSize", page.Count }, { table, page } };
+                return serverVersion + m_Json.Serialize(reply);
+            }
+            int newVersion = m_Platform.CurrentVersion;
+            foreach (Dictionary<string, object> row in ((object[])data[table]).Cast<Dictionary<string, object>>())
+                newVersion = m_Platform.StoreRow(entId, table, row);
+            return newVersion + "{}";
+        }
+
+        private string Bulletins(Request r)
+        {
+            long since;
+            long.TryParse(r.Form["timeStamp"], out since);
+            List<Dictionary<string, object>> list = m_Platform.Bulletins.Where(b => Convert.ToInt64(b["timeStamp"]) > since).ToList();
+            long timeStamp = m_Platform.Bulletins.Select(b => Convert.ToInt64(b["timeStamp"])).DefaultIfEmpty(since).Max();
+            return Reply("00", "", "timeStamp", timeStamp.ToString(CultureInfo.InvariantCulture), "count", list.Count, "bulletins", list);
+        }
+
+        private string SysSmsTemplates(Request r)
+        {
+            long since;
+            long.TryParse(r.Form["version"], out since);
+            return Reply("0", "", "sysTmpls", m_Platform.SysSmsTemplates.Where(t => Convert.ToInt64(t["sequence"]) > since).ToList());
+        }
+
+        private string SwitchableEntList(Request r)
+        {
+            List<Dictionary<string, object>> list = m_Platform.EnterprisesOfAdmin(r.Form["adminNo"]).Select(e => new Dictionary<string, object>
+            {
+                { "entId", e["entId"] }, { "entName", e["entName"] },
+                { "tels", new object[] { new Dictionary<string, object> { { "tel", e["adminNo"] } } } }
+            }).ToList();
+            return Reply("00", "", "entList", list);
+        }
+
+        private string WebMigrate(Request r)
+        {
+            string entId = r.Form["entId"];
+            if (m_Platform.Enterprise(entId) == null)
+                return Reply("10", "企业不存在");
+            return Reply("00", "开始迁移", "queryUrl", BaseUrl + "sdm/queryMigrateSchedule.action?entId=" + entId);
+        }
+
+        private string QueryMigrateSchedule(Request r)
+        {
+            string entId = r.Form["entId"];
+            if (m_Platform.Enterprise(entId) == null)
+                return Reply("10", "企业不存在");
+            return Reply("00", "", "result", m_Platform.AdvanceMigration(entId).ToString(CultureInfo.InvariantCulture));
+        }
+    }
+}

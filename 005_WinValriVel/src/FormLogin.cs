@@ -148,7 +148,9 @@ namespace WinValriVel
 
         private void linkLabelUDB_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            // 先关闭本窗体（不退出程序），再由FormRoot显示UDB登录
             switchingToUDB = true;
+            this.Close();
             Program.Root.ShowLoginForm(true);
         }
 

@@ -1,7 +1,11 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using PlatformServer;
 using System.Windows.Forms;
 using WinValriVel.Core;
+using WinValriVel.Core.Config;
 using WinValriVel.Core.Login;
 using WinValriVel.Core.ServerRequest.Results;
 using Xunit;
@@ -19,6 +23,7 @@ namespace WinValriVel.Tests
             string data = Path.Combine(Application.StartupPath, "Data");
             if (Directory.Exists(data))
                 Directory.Delete(data, true);
+            SystemConfig.Instance.Init();
             LoginInfo loginInfo = new LoginInfo();
             loginInfo.AuthResult = new AuthAndRouteResult();
             loginInfo.ClientLoginResult = new ClientLoginResult();
@@ -29,6 +34,33 @@ namespace WinValriVel.Tests
         public void Dispose()
         {
             AppMain.Instance.StopApp();
+            if (platformApi != null)
+                platformApi.Stop();
+        }
+
+        private HttpApi platformApi;
+
+        public Platform Platform { get; private set; }
+
+        /// <summary>
+        /// The platform stand-in, started in-process on a free loopback port on first use.
+        /// </summary>
+        public HttpApi PlatformApi
+        {
+            get
+            {
+                if (platformApi == null)
+                {
+                    TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                    probe.Start();
+                    int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                    probe.Stop();
+                    Platform = new Platform(Path.Combine(Application.StartupPath, "seed.json"));
+                    platformApi = new HttpApi(Platform, port);
+                    platformApi.Start();
+                }
+                return platformApi;
+            }
         }
     }
 

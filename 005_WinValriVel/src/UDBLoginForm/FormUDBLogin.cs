@@ -104,7 +104,9 @@ namespace WinValriVel.UDBLoginForm
 
         private void linkLabelLogin_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            // 先关闭本窗体（不退出程序），再由FormRoot显示手机号码登录
             switchingToLogin = true;
+            this.Close();
             Program.Root.ShowLoginForm(false);
         }
 

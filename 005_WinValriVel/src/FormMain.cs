@@ -6,6 +6,7 @@ using ElraTra.Common.UI;
 using WinValriVel.ColorTable;
 using WinValriVel.Core;
 using WinValriVel.Core.Config;
+using WinValriVel.Navigation;
 using WinValriVel.NotifyForm;
 
 namespace WinValriVel
@@ -41,6 +42,8 @@ namespace WinValriVel
             this.panelWithFillStyleTop.ColorStructFor4LevelLinearGradient = ColorTableForWinValriVel.COLOR_FORM_DATA_TITLE_NORMAL;
             this.panelWithFillStyleBottom.ColorStructFor4LevelLinearGradient = ColorTableForWinValriVel.COLOR_FORM_MAIN_FOOTER;
             this.labelUser.Text = AppMain.Instance.LoginInfo.EntName + "  " + AppMain.Instance.LoginInfo.LoginName;
+            if (AppMain.Instance.LoginInfo.IsSmsEnabled)
+                AddSection("短信", () => new NavigationSms(this), nav => ((NavigationSms)nav).SetSelected());
             ShowOnlineStatus();
         }
 

@@ -70,21 +70,22 @@ namespace PlatformServer
             string body;
             using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
                 body = reader.ReadToEnd();
-            NameValueCollection form = HttpUtility.ParseQueryString(body, Encoding.UTF8);
+            NameValueCollection form = body.StartsWith("<") ? new NameValueCollection() : HttpUtility.ParseQueryString(body, Encoding.UTF8);
             foreach (string key in context.Request.QueryString.AllKeys)
                 if (key != null && form[key] == null)
                     form[key] = context.Request.QueryString[key];
             Cookie cookie = context.Request.Cookies["JSESSIONID"];
-            Request request = new Request { Path = path, Form = form, SessionId = cookie != null ? cookie.Value : null };
+            Request request = new Request { Path = path, Form = form, Body = body, SessionId = cookie != null ? cookie.Value : null };
             string reply;
             lock (m_Platform.Lock)
                 reply = Handle(request);
             Console.WriteLine("{0} {1} {2} -> {3}", DateTime.Now.ToString("HH:mm:ss"), path, Shorten(body), Shorten(reply));
             if (request.NewSessionId != null)
                 context.Response.AppendHeader("Set-Cookie", "JSESSIONID=" + request.NewSessionId + "; Path=/");
-            byte[] bytes = Encoding.UTF8.GetBytes(HttpUtility.UrlEncode(reply ?? string.Empty, Encoding.UTF8));
-            context.Response.StatusCode = reply == null ? 404 : 200;
-            context.Response.ContentType = "text/plain; charset=utf-8";
+            bool soap = path == "/ws/SendSMSService";
+            byte[] bytes = Encoding.UTF8.GetBytes(soap ? reply ?? string.Empty : HttpUtility.UrlEncode(reply ?? string.Empty, Encoding.UTF8));
+            context.Response.StatusCode = reply == null ? (soap ? 500 : 404) : 200;
+            context.Response.ContentType = soap ? "text/xml; charset=utf-8" : "text/plain; charset=utf-8";
             context.Response.ContentLength64 = bytes.Length;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
@@ -101,6 +102,7 @@ namespace PlatformServer
             public NameValueCollection Form;
             public string SessionId;
             public string NewSessionId;
+            public string Body;
         }
 
         private string Reply(string code, string message, params object[] keysAndValues)
@@ -132,6 +134,11 @@ namespace PlatformServer
                 case "/business/getSwitchableEntList.action": return SwitchableEntList(r);
                 case "/sdm/webMigrate.action": return WebMigrate(r);
                 case "/sdm/queryMigrateSchedule.action": return QueryMigrateSchedule(r);
+                case "/ws/SendSMSService": return SmsGateway.Handle(m_Platform, r);
+                case "/getSmsStatus.do": return SmsGateway.Status(m_Platform, r);
+                case "/sms/querySmsSentNum.action": return SmsSentNum(r);
+                case "/sms/getOutSideProdInfoMark.action": return OutSideProdInfoMark(r, false);
+                case "/sms/setOutSideProdInfoMark.action": return OutSideProdInfoMark(r, true);
                 default: return null;
             }
         }
@@ -215,6 +222,7 @@ namespace PlatformServer
             return Reply("00", "", "extraInfo", new Dictionary<string, object>
             {
                 { "telProdEnabled", false }, { "smsOnAdmin", true }, { "outboundOnAdmin", true }, { "callLogClassification", true },
+                { "defaultSmsgw", SmsGateway.Config(BaseUrl) },
                 { "smsCaller", new Dictionary<string, object> { { "selectEnabled", false }, { "defaultNo", "accessNo" }, { "sortRule", "telNoFirst" }, { "listRange", new object[0] } } }
             });
         }
@@ -265,6 +273,42 @@ namespace PlatformServer
             foreach (Dictionary<string, object> row in ((object[])data[table]).Cast<Dictionary<string, object>>())
                 newVersion = m_Platform.StoreRow(entId, table, row);
             return newVersion + "{}";
+        }
+
+        /// <summary>
+        /// SMS handed to the gateway for the enterprise, counted for this hour (0), today (1),
+        /// this week from Monday (2) and this month (3); scheduled ones count at their time.
+        /// </summary>
+        private string SmsSentNum(Request r)
+        {
+            DateTime now = DateTime.Now;
+            DateTime[] starts =
+            {
+                now.Date.AddHours(now.Hour), now.Date, now.Date.AddDays(-(((int)now.DayOfWeek + 6) % 7)), new DateTime(now.Year, now.Month, 1)
+            };
+            List<Dictionary<string, object>> sms = m_Platform.SmsOf(r.Form["entId"] ?? "").Where(m => !(bool)m["canceled"]).ToList();
+            List<Dictionary<string, object>> list = new List<Dictionary<string, object>>();
+            for (int i = 0; i < starts.Length; i++)
+            {
+                DateTime start = starts[i];
+                List<Dictionary<string, object>> inPeriod = sms.Where(m => (((DateTime?)m["scheduled"]) ?? (DateTime)m["time"]) >= start).ToList();
+                list.Add(new Dictionary<string, object>
+                {
+                    { "searchType", i.ToString() }, { "allSentNum", inPeriod.Count }, { "schSentNum", inPeriod.Count(m => m["scheduled"] != null) }
+                });
+            }
+            return Reply("00", "", "resultList", list);
+        }
+
+        private string OutSideProdInfoMark(Request r, bool set)
+        {
+            Dictionary<string, object> account = SessionAccount(r);
+            if (account == null)
+                return Reply("11", "会话已失效，请重新登录");
+            Dictionary<string, object> ent = m_Platform.Enterprise((string)account["entId"]);
+            if (set)
+                ent["outSideProdInfoMark"] = string.Equals(r.Form["mark"], "true", StringComparison.OrdinalIgnoreCase);
+            return Reply("00", "", "mark", Platform.Flag(ent, "outSideProdInfoMark"));
         }
 
         private string Bulletins(Request r)

@@ -21,6 +21,7 @@ namespace PlatformServer
         private readonly Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, object>>>> m_Tables =
             new Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, object>>>>();
         private int m_Version;
+        private readonly List<Dictionary<string, object>> m_Sms = new List<Dictionary<string, object>>();
 
         public Platform(string seedPath)
         {
@@ -132,6 +133,30 @@ namespace PlatformServer
             string id = stored.ContainsKey("ID") ? Convert.ToString(stored["ID"]) : Guid.NewGuid().ToString("N");
             Table(entId, table)[id] = stored;
             return version;
+        }
+
+        /// <summary>
+        /// Records one SMS handed to the gateway and returns its uuid.
+        /// </summary>
+        public string AddSms(string entId, string receiver, string content, string sender, DateTime? scheduled)
+        {
+            string uuid = Guid.NewGuid().ToString("N");
+            m_Sms.Add(new Dictionary<string, object>
+            {
+                { "uuid", uuid }, { "entId", entId }, { "receiver", receiver }, { "content", content }, { "sender", sender },
+                { "scheduled", scheduled }, { "canceled", false }, { "time", DateTime.Now }
+            });
+            return uuid;
+        }
+
+        public Dictionary<string, object> Sms(string uuid)
+        {
+            return m_Sms.FirstOrDefault(m => (string)m["uuid"] == uuid);
+        }
+
+        public IEnumerable<Dictionary<string, object>> SmsOf(string entId)
+        {
+            return m_Sms.Where(m => (string)m["entId"] == entId);
         }
 
         public int CurrentVersion

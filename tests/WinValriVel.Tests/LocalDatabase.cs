@@ -40,6 +40,17 @@ namespace WinValriVel.Tests
 
         private HttpApi platformApi;
 
+        /// <summary>
+        /// Signs in the seeded administrator against the in-process stand-in.
+        /// </summary>
+        public void SignIn()
+        {
+            LoginService loginService = new LoginService();
+            loginService.PackagedLoginPortalStr = PlatformApi.BaseUrl + "sdm/authAndRouteSupportMigrate.action";
+            bool reLogin;
+            Assert.True(loginService.Login("13800000000", "123456", "", out reLogin));
+        }
+
         public Platform Platform { get; private set; }
 
         /// <summary>

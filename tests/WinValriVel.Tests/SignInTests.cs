@@ -59,8 +59,7 @@ namespace WinValriVel.Tests
         [Fact]
         public void DataSyncPullsPlatformRowsAndCommitsLocalOnes()
         {
-            bool reLogin;
-            Assert.True(NewLoginService(new List<string>()).Login("13800000000", "123456", "", out reLogin));
+            database.SignIn();
             LinkMan local = new LinkMan();
             local.Name = "同步测试";
             local.Phone0 = "13817009001";

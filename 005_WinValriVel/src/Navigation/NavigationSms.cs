@@ -7,13 +7,8 @@ using System.Data;
 using ElraTra.Common.UI;
 
 using WinValriVel.Core;
-using WinValriVel.Core.Data;
-using WinValriVel.Core.Misc;
 using WinValriVel.Core.Helper;
-using WinValriVel.Core.Data.Classes;
 using WinValriVel.Core.Sms;
-using WinValriVel.PhoneBook;
-using WinValriVel.Core.UI.Charting;
 using WinValriVel.SmsForm;
 
 namespace WinValriVel.Navigation

@@ -44,6 +44,8 @@ namespace WinValriVel
             this.labelUser.Text = AppMain.Instance.LoginInfo.EntName + "  " + AppMain.Instance.LoginInfo.LoginName;
             if (AppMain.Instance.LoginInfo.IsSmsEnabled)
                 AddSection("短信", () => new NavigationSms(this), nav => ((NavigationSms)nav).SetSelected());
+            AddSection("任务", () => new NavigationTask(this), nav => ((NavigationTask)nav).SetSelected());
+            AddSection("销售", () => new NavigationConsumeRecord(this), nav => ((NavigationConsumeRecord)nav).SetSelected());
             ShowOnlineStatus();
         }
 

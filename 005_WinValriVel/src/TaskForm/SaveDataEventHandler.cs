@@ -1,0 +1,4 @@
+namespace WinValriVel.TaskForm
+{
+    public delegate void SaveDataEventHandler();
+}

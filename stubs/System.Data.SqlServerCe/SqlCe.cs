@@ -196,44 +196,54 @@ namespace System.Data.SqlServerCe
         }
     }
 
+    /// <summary>
+    /// The rows are read at once and the SQLite statement is closed, so a reader the caller
+    /// leaves open holds no lock on the database (SQL CE readers do not block writers).
+    /// </summary>
     public sealed class SqlCeDataReader : IDisposable
     {
-        private readonly SqliteCommand m_Command;
-        private readonly SqliteDataReader m_Reader;
+        private readonly List<object[]> m_Rows = new List<object[]>();
+        private int m_Index = -1;
 
         internal SqlCeDataReader(SqliteCommand command, SqliteDataReader reader)
         {
-            m_Command = command;
-            m_Reader = reader;
+            using (command)
+            using (reader)
+            {
+                while (SqlCeDialect.Wrap(() => reader.Read()))
+                {
+                    object[] values = new object[reader.FieldCount];
+                    reader.GetValues(values);
+                    m_Rows.Add(values);
+                }
+            }
         }
 
         public bool HasRows
         {
-            get { return m_Reader.HasRows; }
+            get { return m_Rows.Count > 0; }
         }
 
         public bool Read()
         {
-            return SqlCeDialect.Wrap(() => m_Reader.Read());
+            return ++m_Index < m_Rows.Count;
         }
 
         public string GetString(int ordinal)
         {
-            object value = m_Reader.GetValue(ordinal);
+            object value = m_Rows[m_Index][ordinal];
             return value is DateTime ? ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss") : Convert.ToString(value);
         }
 
         public int GetValues(object[] values)
         {
-            int n = m_Reader.GetValues(values);
-            for (int i = 0; i < n; i++) values[i] = SqlCeDialect.ToSqlCeValue(values[i]);
+            int n = Math.Min(values.Length, m_Rows[m_Index].Length);
+            for (int i = 0; i < n; i++) values[i] = SqlCeDialect.ToSqlCeValue(m_Rows[m_Index][i]);
             return n;
         }
 
         public void Dispose()
         {
-            m_Reader.Dispose();
-            m_Command.Dispose();
         }
     }
 

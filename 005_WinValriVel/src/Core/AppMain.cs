@@ -96,6 +96,26 @@ namespace WinValriVel.Core
             SmsReportTask.Instance.Start();
         }
 
+        /// <summary>
+        /// 导入联系人期间暂停数据同步
+        /// </summary>
+        public void StopDataSyncFormImport(string reason)
+        {
+            logger.Info("停止数据同步：" + reason);
+            if (dataSync != null)
+                dataSync.Stop();
+        }
+
+        /// <summary>
+        /// 导入联系人结束后恢复数据同步
+        /// </summary>
+        public void StartDataSyncFormImport(string reason)
+        {
+            logger.Info("启动数据同步：" + reason);
+            if (dataSync != null)
+                dataSync.Start(LoginInfo.AuthResult.AppNodeUrl + ServerUrls.SyncData, ConnectionString);
+        }
+
         private string UserKey()
         {
             return ValriVelHelper.GenerateUserKey(LoginInfo.EntId, LoginInfo.EntName, LoginInfo.LoginName);

@@ -631,15 +631,6 @@ namespace WinValriVel.ImportAndExportForm
         {
             try
             {
-                // Returns null when no Excel automation server is registered. The export is then
-                // refused before anything is written, and this check applies to CSV as well.
-                Type officeType = Type.GetTypeFromProgID("Excel.Application");
-                if (officeType == null)
-                {
-                    MessageBox.Show("您的计算机上可能未安装Microsoft Office Excel组件，建议安装Office 2007及以上版本",  "信息提示！", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    return;
-                }
-                logger.Info(String.Format("FormExport.ButtonExRun_Click()检测Excel： type.Name='{0}' , type.FullName='{1}'", officeType.Name, officeType.FullName));
 
                 // Guards against reaching the run button without a file chosen in step 0.
                 if(TextConfirmFilePathContent.Text.Trim().Length == 0)

@@ -929,15 +929,6 @@ namespace WinValriVel.ImportAndExportForm
             string templatePath = string.Empty;
             try
             {
-                // GetTypeFromProgID returns null when the Excel COM class is not registered. That
-                // is used as the "Excel installed" check.
-                System.Type type = System.Type.GetTypeFromProgID("Excel.Application");
-                if (type == null)
-                {
-                    MessageBox.Show("您的计算机上可能未安装Microsoft Office Excel组件，建议安装Office 2007及以上版本", "信息提示！", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return;
-                }
-                logger.Info(String.Format("FormExport.ButtonExRun_Click()检测Excel： type.Name='{0}' , type.FullName='{1}'", type.Name, type.FullName));
 
                 templatePath = System.IO.Path.Combine(Application.StartupPath, DEFAULTCONST.TEMPLATEEXCELPATH);
                 templatePath = System.IO.Path.Combine(templatePath, DEFAULTCONST.TEMPLATEEXCELNAME);

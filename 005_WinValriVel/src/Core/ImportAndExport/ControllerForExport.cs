@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using WinValriVel.ImportAndExportForm;
 using WinValriVel.Core.ImportAndExport.RelationMap;
-using WinValriVel.Core.ImportAndExport.RelationMap.xsd;
 
 namespace WinValriVel.Core.ImportAndExport
 {

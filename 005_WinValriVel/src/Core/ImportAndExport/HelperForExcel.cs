@@ -7,8 +7,10 @@ using System.Text;
 using System.Diagnostics;
 using log4net;
 using WinValriVel.Core.ImportAndExport.RelationMap;
-using WinValriVel.MailAddressBook;
-using Microsoft.Office.Interop.Excel;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+using NPOI.SS.Util;
+using NPOI.XSSF.UserModel;
 using DataTable = System.Data.DataTable;
 namespace WinValriVel.Core.ImportAndExport
 {
@@ -107,6 +109,7 @@ namespace WinValriVel.Core.ImportAndExport
             {
                 string strConn = string.Empty;
                 string sheetOrTableSQLCMD = string.Empty;
+                string nameColumnForFilter = null;
                 FileInfo fileInfo = new FileInfo(fileName);
                 // The name filter applies only when mapping targets exist. With no targets, every
                 // row of the sheet is read.
@@ -118,6 +121,7 @@ namespace WinValriVel.Core.ImportAndExport
                     if (itemTarget != null)
                     {
                         sheetOrTableSQLCMD = "SELECT * FROM  [" + sheetName + "$]  WHERE " + itemTarget.TargetFieldNameForDisplay + "  <> ''  OR  " + itemTarget.TargetFieldNameForDisplay + "  <> null";
+                        nameColumnForFilter = itemTarget.TargetFieldNameForDisplay;
                     }
                 }
                 else
@@ -139,15 +143,7 @@ namespace WinValriVel.Core.ImportAndExport
                             strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";" + "Extended Properties='Excel 8.0;HDR=NO;IMEX=1'";
                         }
                        
-                        using (OleDbConnection Conn = new OleDbConnection(strConn))
-                        {
-                            Conn.Open();
-                            OleDbDataAdapter adapter = new OleDbDataAdapter(sheetOrTableSQLCMD, Conn);
-                            // startRecord is zero-based, and a maxRecord of 0 means all remaining
-                            // rows. For example, 100 and 50 give rows 100 to 149 of the filtered
-                            // result.
-                            adapter.Fill(startRecord, maxRecord, new DataTable[] { dataTable });
-                        }
+                        dataTable = ReadSheet(fileName, sheetName, isIncludeHeader, nameColumnForFilter, startRecord, maxRecord);
                         break;
                     case ".csv":
                         // Also stores the result in table_CSV for the unpaged overload. The CSV
@@ -208,12 +204,7 @@ namespace WinValriVel.Core.ImportAndExport
                             strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";" + "Extended Properties='Excel 8.0;HDR=NO;IMEX=1'";
                         }
 
-                        using (OleDbConnection Conn = new OleDbConnection(strConn))
-                        {
-                            Conn.Open();
-                            OleDbDataAdapter adapter = new OleDbDataAdapter(sheetOrTableSQLCMD, Conn);
-                            adapter.Fill(dataTable);
-                        }
+                        dataTable = ReadSheet(fileName, sheetName, isIncludeHeader, itemTargetFieldName, 0, 0);
                         break;
                     case ".csv":
                         // Reuses the table the paged overload last parsed, whatever fileName is
@@ -247,26 +238,12 @@ namespace WinValriVel.Core.ImportAndExport
             worksheetList = new List<string>();
             try
             {
-                string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";" + "Extended Properties='Excel 8.0;HDR=YES;IMEX=1;'";
-                DataTable schemaTable = null;
-                using (OleDbConnection Conn = new OleDbConnection(strConn))
+                using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
-                    Conn.Open();
-                    schemaTable = Conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-                    if (schemaTable == null)
+                    IWorkbook workbook = WorkbookFactory.Create(stream);
+                    for (int i = 0; i < workbook.NumberOfSheets; i++)
                     {
-                        return result;
-                    }
-                    foreach (DataRow dr in schemaTable.Rows)
-                    {
-                        // Jet lists each worksheet as a table whose name ends in '$', quoted when
-                        // the name has spaces. Entries not ending in '$' are skipped.
-                        string tableName = dr["TABLE_NAME"].ToString().Replace("'", "");
-
-                        if (tableName.EndsWith("$"))
-                        {
-                            worksheetList.Add(tableName.Replace("$", ""));
-                        }
+                        worksheetList.Add(workbook.GetSheetName(i));
                     }
                 }
                 result = true;
@@ -683,145 +660,108 @@ namespace WinValriVel.Core.ImportAndExport
         public static bool ExportDataByExtension(string filePath, DataSet dataSet, string Extension)
         {
             logger.Info("HelperForExcel.ExportDataByExtension()开始导出数据...");
-
-            bool result = false;
-
             try
             {
                 if (dataSet == null || dataSet.Tables.Count == 0)
                 {
                     return false;
                 }
-                logger.Info("HelperForExcel.ExportDataByExtension()开始创建Excel.ApplicationClass对象...");
-                ApplicationClass excel = new ApplicationClass();
-                // Runs hidden with alerts off so SaveAs never waits on an overwrite or format
-                // prompt.
-                excel.Visible = false;
-                excel.DisplayAlerts = false;
-                excel.AlertBeforeOverwriting = false;
-                logger.Info("HelperForExcel.ExportDataByExtension()创建了Excel.ApplicationClass对象...");
-
-                Workbooks workbooks = excel.Workbooks;
-                logger.Info("HelperForExcel.ExportDataByExtension()创建了Excel.Workbooks对象...");
-
-                // A workbook from this template starts with a single worksheet. That sheet stays
-                // in the file beside the ones added per table.
-                Workbook workbook = workbooks.Add(XlWBATemplate.xlWBATWorksheet);
-                logger.Info("HelperForExcel.ExportDataByExtension()创建了Excel.Workbook对象...");
-                Worksheet worksheet = (Worksheet)workbook.Worksheets[1];//取得sheet1
-                logger.Info("HelperForExcel.ExportDataByExtension()创建了Worksheet对象...");
-
-
+                // CSV holds one table only.
+                if (Extension == ".csv")
+                {
+                    return ExportDataToCSV(filePath, dataSet.Tables[0]);
+                }
+                IWorkbook workbook = Extension == ".xlsx" ? (IWorkbook)new XSSFWorkbook() : new HSSFWorkbook();
                 foreach (DataTable table in dataSet.Tables)
                 {
-                    worksheet = (Worksheet)workbook.Worksheets.Add(Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                    // Excel rejects some sheet names, such as duplicates, and the resulting throw
-                    // fails the whole export.
-                    worksheet.Name = table.TableName;
-
-
-                    // Only the top-left cell matters here. The resize below turns it into a block
-                    // of RowCount by CellCount cells, e.g. 3 rows and 4 columns give A1:D4, with
-                    // the header in row 1.
-                    Microsoft.Office.Interop.Excel.Range range = worksheet.get_Range("A1", "T1");
-
-
-
-                    int RowCount = table.Rows.Count + 1;
-                    int CellCount = table.Columns.Count;
-
-
-                    range = range.get_Resize(RowCount, CellCount);
-
-                    object[,] values = new object[RowCount, CellCount];
-                    int rowindex = 0;
-                    int colindex = 0;
-                    foreach (DataColumn dc in table.Columns)
+                    // One worksheet per table, named after it; names Excel rejects are made safe.
+                    ISheet worksheet = workbook.CreateSheet(WorkbookUtil.CreateSafeSheetName(table.TableName));
+                    IRow header = worksheet.CreateRow(0);
+                    for (int col = 0; col < table.Columns.Count; col++)
                     {
-                        values[rowindex, colindex] = dc.ColumnName.ToString();
-                        colindex++;
+                        header.CreateCell(col).SetCellValue(table.Columns[col].ColumnName);
                     }
-                    logger.Info("HelperForExcel.ExportDataByExtension()写入列头");
-                    rowindex++;
-                    foreach (DataRow dr in table.Rows)
+                    // Every value is written as text, so phone numbers keep their leading zeros.
+                    for (int row = 0; row < table.Rows.Count; row++)
                     {
-                        colindex = 0;
-                        foreach (DataColumn dc in table.Columns)
+                        IRow line = worksheet.CreateRow(row + 1);
+                        for (int col = 0; col < table.Columns.Count; col++)
                         {
-                            // The leading apostrophe makes Excel store each value as text, so
-                            // values such as phone numbers keep leading zeros and are not turned
-                            // into numbers or dates. The header row is written without it.
-                            values[rowindex, colindex] = "'" + dr[dc.ColumnName].ToString();
-                            colindex++;
+                            line.CreateCell(col).SetCellValue(table.Rows[row][col].ToString());
                         }
-                        rowindex++;
                     }
-                    // Writes the whole block in one COM call instead of one call per cell.
-                    range.Value2 = values;
-
-                    logger.Info("HelperForExcel.ExportDataByExtension()写入数据");
-
                 }
-
-                //将文件保存
-                workbook.Saved = true;
-
-                switch (Extension)
+                using (FileStream stream = new FileStream(filePath, FileMode.Create, FileAccess.Write))
                 {
-                    case ".xls":
-                        workbook.SaveAs(filePath, XlFileFormat.xlExcel5, Type.Missing, Type.Missing, Type.Missing, Type.Missing, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                        break;
-                    case ".xlsx":
-                        workbook.SaveCopyAs(filePath);
-                        break;
-                    case ".csv":
-                        // Saving as CSV writes only the active worksheet.
-                        workbook.SaveAs(filePath, XlFileFormat.xlCSV, Type.Missing, Type.Missing, Type.Missing, Type.Missing, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                        break;
-                    default:
-                        workbook.SaveAs(filePath, XlFileFormat.xlExcel5, Type.Missing, Type.Missing, Type.Missing, Type.Missing, XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                        break;
+                    workbook.Write(stream);
                 }
-                // The workbook was already saved above, so it is closed without saving again.
-                workbook.Close(false, filePath, Type.Missing);
-
-                // Releases the COM references and forces a collection so runtime wrappers do not
-                // keep the Excel process alive.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
-                workbook = null;
-
-                excel.Quit();
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(excel);
-                excel = null;
-                GC.Collect();
-
-                result = true;
                 logger.Info("HelperForExcel.ExportDataByExtension()导出了Excel文件成功!");
+                return true;
             }
             catch (Exception exp)
             {
                 logger.Info("HelperForExcel.ExportDataByExtension()导出失败！原因：" + exp.Message);
                 return false;
             }
-            finally
+        }
+
+        /// <summary>
+        /// 读取.xls工作表：有列头时第一行为列名，否则列名为F1..Fn；所有单元格按显示的文字读取，跳过空行；
+        /// 给出nameColumn且有此列时跳过该列为空的行；从第startRecord行起最多取maxRecord行（0为不限）
+        /// </summary>
+        private static DataTable ReadSheet(string fileName, string sheetName, bool isIncludeHeader, string nameColumn, int startRecord, int maxRecord)
+        {
+            DataTable dataTable = new DataTable(sheetName);
+            using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
-                System.Diagnostics.Process process = new System.Diagnostics.Process();
-                try
+                IWorkbook workbook = WorkbookFactory.Create(stream);
+                ISheet sheet = workbook.GetSheet(sheetName);
+                DataFormatter formatter = new DataFormatter();
+                int width = 0;
+                for (int r = sheet.FirstRowNum; r <= sheet.LastRowNum; r++)
                 {
-                    // Runs after success and failure alike, and ends every process the name lookup
-                    // returns for Excel. That includes instances the user opened, not only the one
-                    // started above.
-                    foreach (Process theprocess in Process.GetProcessesByName("Excel"))
-                    {
-                        theprocess.Kill();
-                    }
+                    IRow row = sheet.GetRow(r);
+                    if (row != null && row.LastCellNum > width)
+                        width = row.LastCellNum;
                 }
-                catch
+                int first = sheet.FirstRowNum;
+                IRow headerRow = isIncludeHeader ? sheet.GetRow(first) : null;
+                for (int c = 0; c < width; c++)
                 {
+                    string name = headerRow == null ? string.Empty : formatter.FormatCellValue(headerRow.GetCell(c)).Trim();
+                    if (string.IsNullOrEmpty(name) || dataTable.Columns.Contains(name))
+                        name = "F" + (c + 1);
+                    dataTable.Columns.Add(name, typeof(string));
+                }
+                int skipped = 0;
+                for (int r = isIncludeHeader ? first + 1 : first; r <= sheet.LastRowNum; r++)
+                {
+                    IRow row = sheet.GetRow(r);
+                    if (row == null)
+                        continue;
+                    object[] values = new object[width];
+                    bool empty = true;
+                    for (int c = 0; c < width; c++)
+                    {
+                        string value = formatter.FormatCellValue(row.GetCell(c));
+                        values[c] = value;
+                        empty &= string.IsNullOrEmpty(value);
+                    }
+                    if (empty)
+                        continue;
+                    if (!string.IsNullOrEmpty(nameColumn) && dataTable.Columns.Contains(nameColumn)
+                        && string.IsNullOrEmpty((string)values[dataTable.Columns[nameColumn].Ordinal]))
+                        continue;
+                    if (skipped++ < startRecord)
+                        continue;
+                    if (maxRecord > 0 && dataTable.Rows.Count >= maxRecord)
+                        break;
+                    dataTable.Rows.Add(values);
                 }
             }
-            return result;
+            return dataTable;
         }
+
         /// <summary>
         /// 导出指定DataTable到CSV
         /// </summary>
@@ -841,6 +781,8 @@ namespace WinValriVel.Core.ImportAndExport
                 // GB2312 is the encoding GetDataTableByCSV reads with, so exported files load back
                 // with the same characters.
                 StreamWriter sw = new StreamWriter(fs, Encoding.GetEncoding("GB2312"));//自定义编码
+                // CSV records end with CR LF on every platform; ReadCSV ends records at CR.
+                sw.NewLine = "\r\n";
                 //写标题
                 for (int i = 0; i < table.Columns.Count; i++)
                 {

@@ -730,6 +730,15 @@ namespace WinValriVel.Core.ImportAndExport
             return enumresultImport;
         }      
 
+        /// <summary>
+        /// 没有对应到文件中某列的字段取空串
+        /// </summary>
+        private static string MappedValue(DataRow dataRow, Dictionary<string, ItemRelation> confirmed, string key)
+        {
+            ItemRelation relation;
+            return confirmed.TryGetValue(key, out relation) ? ("" + dataRow[relation.ItemSource.SourceFieldIndex]).Trim() : string.Empty;
+        }
+
         #region 导入联系人
        /// <summary>
         /// 导入联系人
@@ -793,11 +802,11 @@ namespace WinValriVel.Core.ImportAndExport
                 try
                 {
                     PHONE = ("" + dataRow[MapManager.Instance.DicItemPhoneConfirm["Mobile_Phone"].ItemSource.SourceFieldIndex]).Trim();
-                    HOMEPHONE = ("" + dataRow[MapManager.Instance.DicItemPhoneConfirm["Home_Telephone"].ItemSource.SourceFieldIndex]).Trim();
-                    CONTACTPHONE = ("" + dataRow[MapManager.Instance.DicItemPhoneConfirm["Company_Telephone"].ItemSource.SourceFieldIndex]).Trim();
-                    BUSINESSPHONE = ("" + dataRow[MapManager.Instance.DicItemPhoneConfirm["Business_Telephone"].ItemSource.SourceFieldIndex]).Trim();
-                    BUSINESSPHONE2 = ("" + dataRow[MapManager.Instance.DicItemPhoneConfirm["Business_Telephone2"].ItemSource.SourceFieldIndex]).Trim();
-                    FAX = ("" + dataRow[MapManager.Instance.DicItemContactConfirm["Fax"].ItemSource.SourceFieldIndex]).Trim();
+                    HOMEPHONE = MappedValue(dataRow, MapManager.Instance.DicItemPhoneConfirm, "Home_Telephone");
+                    CONTACTPHONE = MappedValue(dataRow, MapManager.Instance.DicItemPhoneConfirm, "Company_Telephone");
+                    BUSINESSPHONE = MappedValue(dataRow, MapManager.Instance.DicItemPhoneConfirm, "Business_Telephone");
+                    BUSINESSPHONE2 = MappedValue(dataRow, MapManager.Instance.DicItemPhoneConfirm, "Business_Telephone2");
+                    FAX = MappedValue(dataRow, MapManager.Instance.DicItemContactConfirm, "Fax");
 
                     //验证电话字符
                     if (!string.IsNullOrEmpty(PHONE) && !HelerForRegex.IsNumberic(PHONE))

@@ -42,6 +42,7 @@ namespace WinValriVel
             this.panelWithFillStyleTop.ColorStructFor4LevelLinearGradient = ColorTableForWinValriVel.COLOR_FORM_DATA_TITLE_NORMAL;
             this.panelWithFillStyleBottom.ColorStructFor4LevelLinearGradient = ColorTableForWinValriVel.COLOR_FORM_MAIN_FOOTER;
             this.labelUser.Text = AppMain.Instance.LoginInfo.EntName + "  " + AppMain.Instance.LoginInfo.LoginName;
+            AddSection("联系人", () => new NavigationContact(this), nav => ((NavigationContact)nav).SetSelected());
             if (AppMain.Instance.LoginInfo.IsSmsEnabled)
                 AddSection("短信", () => new NavigationSms(this), nav => ((NavigationSms)nav).SetSelected());
             AddSection("任务", () => new NavigationTask(this), nav => ((NavigationTask)nav).SetSelected());

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using WinValriVel.ContactForm;
 using WinValriVel.Core.Config;
 using WinValriVel.Core.Contact;
 using Xunit;
@@ -72,6 +74,60 @@ namespace WinValriVel.Tests
 
             Assert.True(LinkManAccessManager.DeletedLinkManGroup(group.GroupId));
             Assert.DoesNotContain(LinkManAccessManager.GetLinkManGroupInfoWithoutGroupMembers(), g => g.GroupId == group.GroupId);
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void EditFormRefusesEmptyNameAndNoPhoneThenListFollowsSaveAndMove()
+        {
+            Assert.True(LinkManAccessManager.AddLinkManGroup("供应商"));
+            LinkManGroup group = LinkManAccessManager.GetLinkManGroupInfoWithoutGroupMembers().Single(g => g.GroupName == "供应商");
+            using (FormContactList list = new FormContactList())
+            using (FormEditContact edit = new FormEditContact())
+            {
+                list.Show();
+                list.LoadDefaultGroupLinkman(LinkmanQueryType.RecentBirth);
+                DataGridView grid = Find<DataGridView>(list, "dataGridViewContact");
+                int before = grid.Rows.Count;
+
+                LinkMan changed = null;
+                edit.LinkManChange += (sender, linkMan) => changed = linkMan;
+                edit.LoadLinkmanInfo(null, group.GroupId);
+                edit.Show();
+                Button save = Find<Button>(edit, "buttonWithGlassStyleSave");
+                save.PerformClick();
+                Assert.Equal("请输入联系人姓名", Find<Label>(edit, "labelInfo").Text);
+                Find<TextBox>(edit, "textBoxName").Text = "赵敏";
+                save.PerformClick();
+                Assert.Equal("请至少输入一个电话号码", Find<Label>(edit, "labelInfo").Text);
+                Assert.Null(changed);
+
+                Find<TextBox>(edit, "textBoxPhone1").Text = "13917004001";
+                DateTimePicker birthday = Find<DateTimePicker>(edit, "dateTimePickerBirthday");
+                birthday.Checked = true;
+                birthday.Value = DateTime.Today.AddDays(1).AddYears(-28);
+                save.PerformClick();
+                Assert.NotNull(changed);
+                Assert.Equal("13917004001", LinkManAccessManager.GetLinkManInfoByID(changed.Id).Phone1);
+                Assert.Contains(LinkManAccessManager.GetLinkmanByLabelID(group.GroupId), l => l.Id == changed.Id);
+                Assert.Equal(before + 1, grid.Rows.Count);
+
+                Assert.True(LinkManAccessManager.AddLinkManGroup("老客户"));
+                LinkManGroup target = LinkManAccessManager.GetLinkManGroupInfoWithoutGroupMembers().Single(g => g.GroupName == "老客户");
+                list.ReceiveLinkmanData(LinkManAccessManager.GetLinkmanByLabelID(group.GroupId), LinkmanQueryType.CustomGroup, group.GroupName, group);
+                grid.Rows.Cast<DataGridViewRow>().First(r => ((LinkMan)r.DataBoundItem).Id == changed.Id).Selected = true;
+                Find<Button>(list, "buttonWithGlassStyleMove").PerformClick();
+                ListBox groups = Find<ListBox>(list, "listBoxGroups");
+                groups.SelectedIndex = groups.Items.Cast<LinkManGroup>().ToList().FindIndex(g => g.GroupId == target.GroupId);
+                Find<Button>(list, "buttonWithGlassStyleMoveOk").PerformClick();
+                Assert.DoesNotContain(LinkManAccessManager.GetLinkmanByLabelID(group.GroupId), l => l.Id == changed.Id);
+                Assert.Contains(LinkManAccessManager.GetLinkmanByLabelID(target.GroupId), l => l.Id == changed.Id);
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => ((LinkMan)r.DataBoundItem).Id == changed.Id);
+            }
         }
 
         [Fact]

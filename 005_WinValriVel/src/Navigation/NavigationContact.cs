@@ -10,7 +10,6 @@ using WinValriVel.ContactForm;
 using WinValriVel.Core.Sms;
 using WinValriVel.Core;
 using WinValriVel.Core.ImportAndExport;
-using WinValriVel.Core.UI;
 using WinValriVel.ImportAndExportForm;
 using WinValriVel.Core.DataSync;
 

@@ -34,6 +34,7 @@ namespace WinValriVel
         }
 
         private readonly List<Section> sections = new List<Section>();
+        private Section contactSection, smsSection, taskSection;
         private bool isLogout;
 
         public FormMain()
@@ -42,10 +43,11 @@ namespace WinValriVel
             this.panelWithFillStyleTop.ColorStructFor4LevelLinearGradient = ColorTableForWinValriVel.COLOR_FORM_DATA_TITLE_NORMAL;
             this.panelWithFillStyleBottom.ColorStructFor4LevelLinearGradient = ColorTableForWinValriVel.COLOR_FORM_MAIN_FOOTER;
             this.labelUser.Text = AppMain.Instance.LoginInfo.EntName + "  " + AppMain.Instance.LoginInfo.LoginName;
-            AddSection("联系人", () => new NavigationContact(this), nav => ((NavigationContact)nav).SetSelected());
+            AddSection("首页", () => { NavigationHome home = new NavigationHome(this); home.ShowPage += navigationHome_ShowPage; return home; }, nav => ((NavigationHome)nav).SetSelected());
+            contactSection = AddSection("联系人", () => new NavigationContact(this), nav => ((NavigationContact)nav).SetSelected());
             if (AppMain.Instance.LoginInfo.IsSmsEnabled)
-                AddSection("短信", () => new NavigationSms(this), nav => ((NavigationSms)nav).SetSelected());
-            AddSection("任务", () => new NavigationTask(this), nav => ((NavigationTask)nav).SetSelected());
+                smsSection = AddSection("短信", () => new NavigationSms(this), nav => ((NavigationSms)nav).SetSelected());
+            taskSection = AddSection("任务", () => new NavigationTask(this), nav => ((NavigationTask)nav).SetSelected());
             AddSection("销售", () => new NavigationConsumeRecord(this), nav => ((NavigationConsumeRecord)nav).SetSelected());
             ShowOnlineStatus();
         }
@@ -80,6 +82,39 @@ namespace WinValriVel
             foreach (Section other in sections)
                 other.Button.ColorStructForNormal = other == section ? ColorTableForWinValriVel.COLOR_FORM_DATA_TITLE_FOCUS : ColorTableForWinValriVel.COLOR_BTN_NORMAL;
             section.Select(section.Navigation);
+        }
+
+        /// <summary>
+        /// 工作台请求打开某个功能页
+        /// </summary>
+        private void navigationHome_ShowPage(HomeForm.FormHome.HomeInfoType infoType)
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<HomeForm.FormHome.HomeInfoType>(navigationHome_ShowPage), infoType);
+                return;
+            }
+            switch (infoType)
+            {
+                case HomeForm.FormHome.HomeInfoType.Task:
+                    ShowSection(taskSection);
+                    break;
+                case HomeForm.FormHome.HomeInfoType.Linkman:
+                    ShowSection(contactSection);
+                    break;
+                case HomeForm.FormHome.HomeInfoType.RenceBirthday:
+                    ShowSection(contactSection);
+                    ((NavigationContact)contactSection.Navigation).SelectRenceBrithday();
+                    break;
+                case HomeForm.FormHome.HomeInfoType.Sms:
+                case HomeForm.FormHome.HomeInfoType.HotSms:
+                    if (smsSection == null)
+                        break;
+                    ShowSection(smsSection);
+                    if (infoType == HomeForm.FormHome.HomeInfoType.HotSms)
+                        ((NavigationSms)smsSection.Navigation).SetSelectedHotSms();
+                    break;
+            }
         }
 
         private void FormMain_Load(object sender, EventArgs e)

@@ -139,6 +139,13 @@ namespace PlatformServer
                 case "/sms/querySmsSentNum.action": return SmsSentNum(r);
                 case "/sms/getOutSideProdInfoMark.action": return OutSideProdInfoMark(r, false);
                 case "/sms/setOutSideProdInfoMark.action": return OutSideProdInfoMark(r, true);
+                case "/web/companyInfo/query.action": return CompanyInfo(r, false);
+                case "/web/companyInfo/update.action": return CompanyInfo(r, true);
+                case "/hangupSms/getAll.action":
+                case "/hangupSms/saveConfig.action":
+                case "/hangupSms/deleteConfig.action":
+                case "/hangupSms/queryOneKeySetHSConfig.action":
+                case "/hangupSms/saveOneKeySetHSConfig.action": return HangupSms(r);
                 default: return null;
             }
         }
@@ -351,6 +358,68 @@ namespace PlatformServer
             if (m_Platform.Enterprise(entId) == null)
                 return Reply("10", "企业不存在");
             return Reply("00", "", "result", m_Platform.AdvanceMigration(entId).ToString(CultureInfo.InvariantCulture));
+        }
+
+        private Dictionary<string, object> SessionEnterprise(Request r)
+        {
+            Dictionary<string, object> account = SessionAccount(r);
+            return account == null ? null : m_Platform.Enterprise((string)account["entId"]);
+        }
+
+        /// <summary>
+        /// The enterprise's shop info; an update replaces each field sent as info.name, info.short_name, ...
+        /// </summary>
+        private string CompanyInfo(Request r, bool update)
+        {
+            Dictionary<string, object> ent = SessionEnterprise(r);
+            if (ent == null)
+                return Reply("11", "会话已失效，请重新登录");
+            if (!ent.ContainsKey("companyInfo"))
+                ent["companyInfo"] = new Dictionary<string, object> { { "tenant_id", ent["entId"] }, { "name", ent["entName"] } };
+            Dictionary<string, object> info = (Dictionary<string, object>)ent["companyInfo"];
+            if (!update)
+                return Reply("00", "", "result", info);
+            foreach (string key in r.Form.AllKeys.Where(k => k != null && k.StartsWith("info.")))
+                info[key.Substring(5)] = r.Form[key];
+            return Reply("00", "修改成功");
+        }
+
+        /// <summary>
+        /// Hang-up SMS rules of the enterprise: list, save one (new id when empty), delete, and the
+        /// one-key setting that puts one content on every agent number.
+        /// </summary>
+        private string HangupSms(Request r)
+        {
+            Dictionary<string, object> ent = SessionEnterprise(r);
+            if (ent == null)
+                return Reply("11", "会话已失效，请重新登录");
+            if (!ent.ContainsKey("hangupSms"))
+                ent["hangupSms"] = new List<Dictionary<string, object>>();
+            List<Dictionary<string, object>> rules = (List<Dictionary<string, object>>)ent["hangupSms"];
+            string agentTel = (string)ent["agentTel"];
+            switch (r.Path)
+            {
+                case "/hangupSms/getAll.action":
+                    return Reply("0", "", "total", rules.Count, "hangupSmsConfigs", rules);
+                case "/hangupSms/saveConfig.action":
+                    Dictionary<string, object> rule = rules.FirstOrDefault(x => (string)x["id"] == r.Form["hangupSms.id"]);
+                    if (rule == null)
+                        rules.Add(rule = new Dictionary<string, object> { { "id", Guid.NewGuid().ToString("N") } });
+                    foreach (string key in new[] { "agentTel", "begin", "end", "smsType", "smsPolicy", "content" })
+                        rule[key] = r.Form["hangupSms." + key] ?? string.Empty;
+                    return Reply("0", "保存成功", "hangupSmsConfig", rule);
+                case "/hangupSms/deleteConfig.action":
+                    return Reply(rules.RemoveAll(x => (string)x["id"] == r.Form["hangupSms.id"]) > 0 ? "0" : "1", "");
+                case "/hangupSms/queryOneKeySetHSConfig.action":
+                    Dictionary<string, object> init = new Dictionary<string, object> { { "agentTel", agentTel }, { "begin", "09:00" }, { "end", "17:00" }, { "smsType", "0" }, { "smsPolicy", "-1" }, { "monthlyLimit", 1000 }, { "content", "感谢致电" + ent["entName"] + "，欢迎再次光临。" } };
+                    return Reply("0", "", "oneKeySetHSConfigs", new Dictionary<string, object> { { r.Form["type"] ?? "init", init } });
+                default:
+                    if (rules.Count > 0 && r.Form["override"] != "1")
+                        return Reply("1", "已有挂机短信规则", "total", rules.Count, "conflicted", rules.Count, "hangupSmsConfigs", rules);
+                    rules.Clear();
+                    rules.Add(new Dictionary<string, object> { { "id", Guid.NewGuid().ToString("N") }, { "agentTel", agentTel }, { "begin", "09:00" }, { "end", "17:00" }, { "smsType", "0" }, { "smsPolicy", "-1" }, { "content", r.Form["hsContent"] ?? string.Empty } });
+                    return Reply("0", "保存成功", "total", rules.Count, "conflicted", 0, "hangupSmsConfigs", rules);
+            }
         }
     }
 }

@@ -1,12 +1,8 @@
 using System.Windows.Forms;
-using WinValriVel.Core.Bll.Sms;
 using WinValriVel.Core.Helper;
-using WinValriVel.Common;
 using WinValriVel.Core;
-using WinValriVel.Core.Model;
 using System;
 using System.Collections.Generic;
-using WinValriVel.Core.Bll.Accompany;
 using WinValriVel.Controls;
 
 namespace WinValriVel.HangupSmsForm

@@ -15,10 +15,8 @@ using WinValriVel.Core.ServerRequest.Results;
 using WinValriVel.Core.Service;
 using WinValriVel.Core.Sms;
 using WinValriVel.Core.Task;
-using WinValriVel.Core.Utility;
-using WinValriVel.MenuForm;
 using WinValriVel.Properties;
-using WinValriVel.SendSmsForm;
+using WinValriVel.SmsForm;
 
 namespace WinValriVel.HomeForm
 {
@@ -342,7 +340,7 @@ namespace WinValriVel.HomeForm
                 UserConfig.Instance.SetValue("WpAddress", companyInfo.Address);
                 UserConfig.Instance.SetValue("WpDesc", companyInfo.Desc);
                 UserConfig.Instance.SetValue("WpAddressIcon", companyInfo.Address_icon);
-                UserConfig.Instance.SetValue("WpHomepage", companyInfo.BramezaHomeUrl);
+                UserConfig.Instance.SetValue("WpHomepage", companyInfo.BaikuHomeUrl);
                 UserConfig.Instance.SetValue("WpShortName", companyInfo.Short_name);
                 UserConfig.Instance.SetValue("WpLatitude", companyInfo.Latitude);
                 UserConfig.Instance.SetValue("WpLongitude", companyInfo.Longitude);
@@ -750,7 +748,7 @@ namespace WinValriVel.HomeForm
                 string entType = String.Empty;
                 string agentTel = String.Empty;
 
-                entType = AppMain.Instance.LoginInfo.ClientLoginResult.EntType;
+                entType = AppMain.Instance.LoginInfo.ClientLoginResult.EntType.ToString();
 
                 agentTel = AppMain.Instance.LoginInfo.ClientLoginResult.AgentTel;
 

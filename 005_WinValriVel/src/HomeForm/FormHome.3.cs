@@ -4,19 +4,16 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using WinValriVel.Core.ServerRequest.Results;
-using WinValriVel.Core.PushMessage;
 using WinValriVel.Core.Contact;
 using WinValriVel.Core.Service;
 using WinValriVel.Core.Helper;
 using WinValriVel.Core;
 using WinValriVel.Core.Config;
 using WinValriVel.Core.ServerRequest;
-using WinValriVel.Service;
 using ElraTra.Common.UI;
 using ElraTra.PushClient;
 using WinValriVel.TaskForm;
 using WinValriVel.ImportAndExportForm;
-using WinValriVel.Core.Bll;
 using WinValriVel.HangupSmsForm;
 using WinValriVel.Core.Sms;
 using WinValriVel.CompanyInfoForm;
@@ -92,9 +89,9 @@ namespace WinValriVel.HomeForm
 
         private void labelUndoneTaskCount_Click(object sender, EventArgs e)
         {
-            if (cc != null)
+            if (ShowPage != null)
             {
-                cc(HomeInfoType.Task);
+                ShowPage(HomeInfoType.Task);
             }
         }
 
@@ -290,7 +287,7 @@ namespace WinValriVel.HomeForm
                 }
                 //先获取id，用于区分是新建挂机短信的信息还是修改挂机短信的信息
                 HangupSmsQueryOneKeySetHSConfigResult record = HangUpSmsService.QueryOneKeySetHSConfig("init");
-                if (AppMain.Instance.loginUserRole == UserRole.MainUser)
+                if (AppMain.Instance.loginUserRole == UserRole.Admin)
                 {
                     if (this.formHangupSmsSetOneConfig == null || formHangupSmsSetOneConfig.IsDisposed)
                     {

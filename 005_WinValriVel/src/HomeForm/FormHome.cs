@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using MTSoftTechCo.UI;
 using WinValriVel;
 using ElraTra.Common.UI;
 using WinValriVel.TemplateForm;
@@ -10,13 +9,10 @@ using WinValriVel.Controls;
 using WinValriVel.SmsForm;
 using System.Drawing.Printing;
 using WinValriVel.Core;
-using ElraTra.DBAccess;
 using WinValriVel.Core.ServerRequest;
 using WinValriVel.Core.ServerRequest.Results;
 using ElraTra.Common.JSON;
-using WinValriVel.FastReply;
 using WinValriVel.Core.Task;
-using WinValriVel.HotSmsForm;
 
 namespace WinValriVel.HomeForm
 {

@@ -1,13 +1,8 @@
 using System;
 using System.Windows.Forms;
-using WinValriVel.BtFunction;
 using WinValriVel.Core.Helper;
-using WinValriVel.Core.Model;
-using WinValriVel.Core.Bll.InitializePhoneConfig;
-using WinValriVel.Core.Bll.BlackList;
 using WinValriVel.Core;
 using WinValriVel.HomeForm;
-using WinValriVel.Core.Bll.HomeCountInfo;
 using WinValriVel.Core.Report;
 using WinValriVel.BulletinForm;
 

@@ -7,8 +7,6 @@ using WinValriVel.Core.Contact;
 using WinValriVel.Core.Phone;
 using WinValriVel.Core.Helper;
 using ElraTra.Common.UI;
-using WinValriVel.Core.Note;
-using WinValriVel.Core.ToDo;
 using WinValriVel.Core.BoundLog;
 using WinValriVel.Core.Task;
 using WinValriVel.Core.Consume;
@@ -343,8 +341,8 @@ namespace WinValriVel
                 //不显示待处理的来电
                 this.panelCallInfoList.Visible = false;
             }
-            // Any status other than Dial or Finish keeps whatever icon is already shown.
-            if (callInfo.CallStatus == CallStatus.Dial)
+            // Any status other than Ring or Finish keeps whatever icon is already shown.
+            if (callInfo.CallStatus == CallStatus.Ring)
             {
                 this.pictureBoxCallType.Image = Properties.Resources.Call_In;
             }
@@ -378,7 +376,7 @@ namespace WinValriVel
                 // unrecognised, and the closing bracket is still added. Without an area, nothing
                 // is appended.
                 this.lblCallInfo.Text = this.lblCallInfo.Text + "   " + "<" + area;
-                if (MobileNumberHelper.GetMobileTypeByNumber(phoneNum) == OperatorType.China)
+                if (MobileNumberHelper.GetMobileTypeByNumber(phoneNum) == OperatorType.ChinaMobile)
                 {
                     this.lblCallInfo.Text = this.lblCallInfo.Text + "  " + "中国移动";
                 }

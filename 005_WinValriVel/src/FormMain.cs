@@ -6,6 +6,7 @@ using ElraTra.Common.UI;
 using WinValriVel.ColorTable;
 using WinValriVel.Core;
 using WinValriVel.Core.Config;
+using WinValriVel.Core.Helper;
 using WinValriVel.Navigation;
 using WinValriVel.NotifyForm;
 
@@ -34,7 +35,9 @@ namespace WinValriVel
         }
 
         private readonly List<Section> sections = new List<Section>();
-        private Section contactSection, smsSection, taskSection;
+        private Section contactSection, smsSection, taskSection, boundSection;
+        private DialerForm.FormDialer formDialer;
+        private DialerForm.FormPhoneService formPhoneService;
         private bool isLogout;
 
         public FormMain()
@@ -47,8 +50,22 @@ namespace WinValriVel
             contactSection = AddSection("联系人", () => new NavigationContact(this), nav => ((NavigationContact)nav).SetSelected());
             if (AppMain.Instance.LoginInfo.IsSmsEnabled)
                 smsSection = AddSection("短信", () => new NavigationSms(this), nav => ((NavigationSms)nav).SetSelected());
+            boundSection = AddSection("通话", () => new NavigationBoundHistory(this), nav => ((NavigationBoundHistory)nav).SetSelected());
             taskSection = AddSection("任务", () => new NavigationTask(this), nav => ((NavigationTask)nav).SetSelected());
             AddSection("销售", () => new NavigationConsumeRecord(this), nav => ((NavigationConsumeRecord)nav).SetSelected());
+            NewButton("拨号盘").Click += delegate
+            {
+                if (formDialer == null || formDialer.IsDisposed)
+                    formDialer = new DialerForm.FormDialer();
+                FormHelper.Show(formDialer);
+            };
+            NewButton("电话服务").Click += delegate
+            {
+                if (formPhoneService == null || formPhoneService.IsDisposed)
+                    formPhoneService = new DialerForm.FormPhoneService();
+                formPhoneService.LoadData(false);
+                FormHelper.Show(formPhoneService);
+            };
             ShowOnlineStatus();
         }
 
@@ -57,17 +74,23 @@ namespace WinValriVel
         /// </summary>
         private Section AddSection(string text, Func<UserControl> create, Action<UserControl> select)
         {
+            ButtonWithGlassStyle button = NewButton(text);
+            Section section = new Section { Button = button, Create = create, Select = select };
+            button.Click += delegate { ShowSection(section); };
+            sections.Add(section);
+            return section;
+        }
+
+        private ButtonWithGlassStyle NewButton(string text)
+        {
             ButtonWithGlassStyle button = new ButtonWithGlassStyle();
             button.IsActiveExtProperty = true;
             button.BackColor = Color.Transparent;
-            button.Size = new Size(84, 28);
+            button.Size = new Size(72, 28);
             button.Margin = new Padding(2, 4, 2, 2);
             button.Text = text;
-            Section section = new Section { Button = button, Create = create, Select = select };
-            button.Click += delegate { ShowSection(section); };
             this.flowLayoutPanelSections.Controls.Add(button);
-            sections.Add(section);
-            return section;
+            return button;
         }
 
         private void ShowSection(Section section)
@@ -96,6 +119,9 @@ namespace WinValriVel
             }
             switch (infoType)
             {
+                case HomeForm.FormHome.HomeInfoType.BoundInfo:
+                    ShowSection(boundSection);
+                    break;
                 case HomeForm.FormHome.HomeInfoType.Task:
                     ShowSection(taskSection);
                     break;

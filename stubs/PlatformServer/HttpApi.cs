@@ -30,6 +30,11 @@ namespace PlatformServer
             m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
+        /// <summary>
+        /// The push server whose address sign-in hands out and that /call/* drives.
+        /// </summary>
+        public PushServer Push { get; set; }
+
         public string BaseUrl
         {
             get { return "http://127.0.0.1:" + m_Port + "/"; }
@@ -77,8 +82,11 @@ namespace PlatformServer
             Cookie cookie = context.Request.Cookies["JSESSIONID"];
             Request request = new Request { Path = path, Form = form, Body = body, SessionId = cookie != null ? cookie.Value : null };
             string reply;
-            lock (m_Platform.Lock)
-                reply = Handle(request);
+            if (path.StartsWith("/call/"))
+                reply = PlaceCall(request);
+            else
+                lock (m_Platform.Lock)
+                    reply = Handle(request);
             Console.WriteLine("{0} {1} {2} -> {3}", DateTime.Now.ToString("HH:mm:ss"), path, Shorten(body), Shorten(reply));
             if (request.NewSessionId != null)
                 context.Response.AppendHeader("Set-Cookie", "JSESSIONID=" + request.NewSessionId + "; Path=/");
@@ -157,7 +165,7 @@ namespace PlatformServer
             {
                 { "appType", "1" }, { "entId", ent["entId"] }, { "loginName", account["phone"] }, { "agentTel", ent["agentTel"] },
                 { "tokenId", Guid.NewGuid().ToString("N") }, { "sessionIdOfSameUser", "" }, { "nodeUrlOfSameUser", "" },
-                { "appNodeUrl", BaseUrl }, { "pushNodeUrl", "" }, { "newClientDownloadUrl", "" },
+                { "appNodeUrl", BaseUrl }, { "pushNodeUrl", Push == null ? "" : Push.NodeUrl }, { "newClientDownloadUrl", "" },
                 { "isDefaultPwd", false }, { "provinceId", "" }, { "telList", new object[] { account["phone"] } }
             };
         }
@@ -419,6 +427,23 @@ namespace PlatformServer
                     rules.Clear();
                     rules.Add(new Dictionary<string, object> { { "id", Guid.NewGuid().ToString("N") }, { "agentTel", agentTel }, { "begin", "09:00" }, { "end", "17:00" }, { "smsType", "0" }, { "smsPolicy", "-1" }, { "content", r.Form["hsContent"] ?? string.Empty } });
                     return Reply("0", "保存成功", "total", rules.Count, "conflicted", 0, "hangupSmsConfigs", rules);
+            }
+        }
+
+        /// <summary>
+        /// Calls placed from outside the program: /call/ring?from=&amp;to= (to is an enterprise's
+        /// agent number) gives the call id; /call/answer?callId= and /call/release?callId= follow it.
+        /// </summary>
+        private string PlaceCall(Request r)
+        {
+            if (Push == null)
+                return null;
+            switch (r.Path)
+            {
+                case "/call/ring": return Push.Ring(r.Form["from"], r.Form["to"]) ?? "no enterprise has number " + r.Form["to"];
+                case "/call/answer": return Push.Answer(r.Form["callId"]) ? "answered" : "no such ringing call";
+                case "/call/release": return Push.Release(r.Form["callId"]) ? "released" : "no such call";
+                default: return null;
             }
         }
     }

@@ -22,6 +22,8 @@ namespace PlatformServer
             new Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, object>>>>();
         private int m_Version;
         private readonly List<Dictionary<string, object>> m_Sms = new List<Dictionary<string, object>>();
+        // Call_ID → outcome of a finished incoming call whose T_BoundLog row the client has not uploaded yet.
+        private readonly Dictionary<string, Dictionary<string, object>> m_PendingCalls = new Dictionary<string, Dictionary<string, object>>();
 
         public Platform(string seedPath)
         {
@@ -53,6 +55,11 @@ namespace PlatformServer
         public Dictionary<string, object> Enterprise(string entId)
         {
             return m_Enterprises.FirstOrDefault(e => (string)e["entId"] == entId);
+        }
+
+        public Dictionary<string, object> EnterpriseByAgentTel(string agentTel)
+        {
+            return m_Enterprises.FirstOrDefault(e => (string)e["agentTel"] == agentTel);
         }
 
         public IEnumerable<Dictionary<string, object>> EnterprisesOfAdmin(string adminNo)
@@ -132,7 +139,38 @@ namespace PlatformServer
             stored["Version"] = version.ToString();
             string id = stored.ContainsKey("ID") ? Convert.ToString(stored["ID"]) : Guid.NewGuid().ToString("N");
             Table(entId, table)[id] = stored;
+            Dictionary<string, object> outcome;
+            if (table.Equals("T_BoundLog", StringComparison.OrdinalIgnoreCase) && stored.ContainsKey("Call_ID")
+                && m_PendingCalls.TryGetValue(Convert.ToString(stored["Call_ID"]), out outcome))
+            {
+                // The uploader keeps the version returned here; the outcome gets a later one, so it is downloaded.
+                m_PendingCalls.Remove(Convert.ToString(stored["Call_ID"]));
+                Apply(stored, outcome);
+            }
             return version;
+        }
+
+        private void Apply(Dictionary<string, object> row, Dictionary<string, object> outcome)
+        {
+            foreach (KeyValuePair<string, object> cell in outcome)
+                row[cell.Key] = cell.Value;
+            row["Version"] = (++m_Version).ToString();
+        }
+
+        /// <summary>
+        /// Writes a finished call into the call log: onto the row the client uploaded for it, or, for
+        /// an outbound call, as a new row. An incoming call not yet uploaded waits for its row.
+        /// </summary>
+        public void RecordCall(string entId, Dictionary<string, object> record, bool outbound)
+        {
+            string callId = (string)record["Call_ID"];
+            Dictionary<string, object> row = Table(entId, "T_BoundLog").Values.FirstOrDefault(r => r.ContainsKey("Call_ID") && Convert.ToString(r["Call_ID"]) == callId);
+            if (row != null)
+                Apply(row, record);
+            else if (outbound)
+                StoreRow(entId, "T_BoundLog", new Dictionary<string, object>(record) { { "ID", Guid.NewGuid().ToString("N").ToUpper() } });
+            else
+                m_PendingCalls[callId] = record;
         }
 
         /// <summary>

@@ -1,10 +1,12 @@
 using System.Windows.Forms;
 using DataAccess;
+using ElraTra.PushClient;
 using WinValriVel.Core.Bulletin;
 using WinValriVel.Core.Config;
 using WinValriVel.Core.DataSync;
 using WinValriVel.Core.Helper;
 using WinValriVel.Core.Login;
+using WinValriVel.Core.Phone;
 using WinValriVel.Core.ServerRequest;
 using WinValriVel.Core.ServerRequest.Results;
 using WinValriVel.Core.Service;
@@ -35,6 +37,9 @@ namespace WinValriVel.Core
         private SmsTemplateService smsTemplateService;
         private SwitchEntService switchEntService;
         private FormRelogin formRelogin;
+        private PushClient pushClient;
+        private FormCallPopup formCallPopup;
+        private System.Threading.SynchronizationContext uiContext;
 
         public LoginInfo LoginInfo { get; set; }
 
@@ -59,6 +64,8 @@ namespace WinValriVel.Core
         public string ConnectionString { get; private set; }
 
         public DAOForSqlServerCe DaoForSqlServerCe { get; private set; }
+
+        public PhoneService PhoneService { get; private set; }
 
         public UserRole loginUserRole
         {
@@ -94,6 +101,41 @@ namespace WinValriVel.Core
             switchEntService = new SwitchEntService();
             switchEntService.Start();
             SmsReportTask.Instance.Start();
+
+            // 来电推送：推送线程上的事件转到界面线程显示
+            uiContext = System.Threading.SynchronizationContext.Current;
+            long userId;
+            long.TryParse(LoginInfo.UserID, out userId);
+            pushClient = new PushClient(LoginInfo.AuthResult.PushNodeUrl, LoginInfo.EntId, userId, LoginInfo.LoginName);
+            PhoneService = new PhoneService(pushClient);
+            PhoneService.Ring += callInfo => uiContext.Post(delegate
+            {
+                FormNotify notify = new FormNotify();
+                notify.Data = callInfo;
+                notify.ShowMessage(callInfo.CallInfoDesc, PhoneService.GetCallNotifyMessage(callInfo), callInfo.RingTime);
+            }, null);
+            PhoneService.Answer += callInfo => uiContext.Post(delegate
+            {
+                if (formCallPopup != null && !formCallPopup.IsDisposed)
+                    formCallPopup.NotifyCallInfo(callInfo);
+            }, null);
+            PhoneService.Finish += callInfo => uiContext.Post(delegate
+            {
+                if (formCallPopup != null && !formCallPopup.IsDisposed)
+                    formCallPopup.CallInfoFinish(callInfo);
+            }, null);
+            pushClient.Start();
+        }
+
+        /// <summary>
+        /// 来电提醒被点击时显示来电弹屏
+        /// </summary>
+        public void ShowCallPopup(CallInfo callInfo)
+        {
+            if (formCallPopup == null || formCallPopup.IsDisposed)
+                formCallPopup = new FormCallPopup();
+            formCallPopup.Show();
+            formCallPopup.NotifyCallInfo(callInfo);
         }
 
         /// <summary>
@@ -154,6 +196,9 @@ namespace WinValriVel.Core
             if (switchEntService != null) switchEntService.Stop();
             if (heartBeat != null) SmsReportTask.Instance.Stop();
             if (formRelogin != null) formRelogin.Dispose();
+            if (pushClient != null) pushClient.Stop();
+            pushClient = null;
+            PhoneService = null;
             heartBeat = null;
             dataSync = null;
             bulletinService = null;

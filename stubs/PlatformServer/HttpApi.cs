@@ -218,7 +218,8 @@ namespace PlatformServer
                 { "prodId", "P1" }, { "prodName", "企业通讯助手" }, { "smsTariffRemind", "" }, { "smsFreeAmount", 100 },
                 { "smsFreeAmountMessage", "" }, { "smsSendLimit", 1000 }, { "smsOutSideProdInfoEnabled", "false" },
                 { "funcs", new object[] { "baseFunction_bz", "smsHangup_bz", "smsSignature_bz", "promotion_bz",
-                    new Dictionary<string, object> { { "ewap", new Dictionary<string, object> { { "type", "ewap" }, { "url", BaseUrl + "web/ewap.action" } } } } } }
+                    new Dictionary<string, object> { { "ewap", new Dictionary<string, object> { { "type", "ewap" }, { "url", BaseUrl + "web/ewap.action" } } } },
+                    new Dictionary<string, object> { { "contactOutBound_bz", new Dictionary<string, object> { { "openEnabled", "true" }, { "outBoundremind", "" }, { "showEnabled", "true" } } } } } }
             };
             return Reply("00", "登录成功", "extraInfo", new Dictionary<string, object>
             {

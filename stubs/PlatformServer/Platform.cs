@@ -20,7 +20,8 @@ namespace PlatformServer
         // entId → table → row id → row (column → text); row "Version" is the server's version.
         private readonly Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, object>>>> m_Tables =
             new Dictionary<string, Dictionary<string, Dictionary<string, Dictionary<string, object>>>>();
-        private int m_Version;
+        // Versions go on from the clock, so a client that synced with an earlier run still gets new rows.
+        private int m_Version = (int)((DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         private readonly List<Dictionary<string, object>> m_Sms = new List<Dictionary<string, object>>();
         // Call_ID → outcome of a finished incoming call whose T_BoundLog row the client has not uploaded yet.
         private readonly Dictionary<string, Dictionary<string, object>> m_PendingCalls = new Dictionary<string, Dictionary<string, object>>();

@@ -35,7 +35,7 @@ namespace WinValriVel
         }
 
         private readonly List<Section> sections = new List<Section>();
-        private Section contactSection, smsSection, taskSection, boundSection;
+        private Section contactSection, smsSection, taskSection, boundSection, hangupSmsSection;
         private DialerForm.FormDialer formDialer;
         private DialerForm.FormPhoneService formPhoneService;
         private bool isLogout;
@@ -50,9 +50,13 @@ namespace WinValriVel
             contactSection = AddSection("联系人", () => new NavigationContact(this), nav => ((NavigationContact)nav).SetSelected());
             if (AppMain.Instance.LoginInfo.IsSmsEnabled)
                 smsSection = AddSection("短信", () => new NavigationSms(this), nav => ((NavigationSms)nav).SetSelected());
+            if (AppMain.Instance.LoginInfo.IsHangupSmsEnabled)
+                hangupSmsSection = AddSection("挂机短信", () => new NavigationHangupSms(this), nav => ((NavigationHangupSms)nav).SetSelected());
             boundSection = AddSection("通话", () => new NavigationBoundHistory(this), nav => ((NavigationBoundHistory)nav).SetSelected());
             taskSection = AddSection("任务", () => new NavigationTask(this), nav => ((NavigationTask)nav).SetSelected());
             AddSection("销售", () => new NavigationConsumeRecord(this), nav => ((NavigationConsumeRecord)nav).SetSelected());
+            if (AppMain.Instance.LoginInfo.IsShowPromotion)
+                AddSection("推广", () => new NavigationPromotion(this), nav => ((NavigationPromotion)nav).SetSelected());
             NewButton("拨号盘").Click += delegate
             {
                 if (formDialer == null || formDialer.IsDisposed)
@@ -86,7 +90,7 @@ namespace WinValriVel
             ButtonWithGlassStyle button = new ButtonWithGlassStyle();
             button.IsActiveExtProperty = true;
             button.BackColor = Color.Transparent;
-            button.Size = new Size(72, 28);
+            button.Size = new Size(58, 28);
             button.Margin = new Padding(2, 4, 2, 2);
             button.Text = text;
             this.flowLayoutPanelSections.Controls.Add(button);
@@ -119,6 +123,10 @@ namespace WinValriVel
             }
             switch (infoType)
             {
+                case HomeForm.FormHome.HomeInfoType.HangupSms:
+                    if (hangupSmsSection != null)
+                        ShowSection(hangupSmsSection);
+                    break;
                 case HomeForm.FormHome.HomeInfoType.BoundInfo:
                     ShowSection(boundSection);
                     break;

@@ -91,9 +91,10 @@ namespace PlatformServer
             if (request.NewSessionId != null)
                 context.Response.AppendHeader("Set-Cookie", "JSESSIONID=" + request.NewSessionId + "; Path=/");
             bool soap = path == "/ws/SendSMSService";
-            byte[] bytes = Encoding.UTF8.GetBytes(soap ? reply ?? string.Empty : HttpUtility.UrlEncode(reply ?? string.Empty, Encoding.UTF8));
+            bool page = path == "/sms/SMSService" || path.StartsWith("/e/");
+            byte[] bytes = Encoding.UTF8.GetBytes(soap || page ? reply ?? string.Empty : HttpUtility.UrlEncode(reply ?? string.Empty, Encoding.UTF8));
             context.Response.StatusCode = reply == null ? (soap ? 500 : 404) : 200;
-            context.Response.ContentType = soap ? "text/xml; charset=utf-8" : "text/plain; charset=utf-8";
+            context.Response.ContentType = soap ? "text/xml; charset=utf-8" : page ? "text/html; charset=utf-8" : "text/plain; charset=utf-8";
             context.Response.ContentLength64 = bytes.Length;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
@@ -125,6 +126,8 @@ namespace PlatformServer
 
         protected virtual string Handle(Request r)
         {
+            if (r.Path.StartsWith("/e/"))
+                return PromotionPage(r);
             switch (r.Path)
             {
                 case "/sdm/authAndRouteSupportMigrate.action": return AuthAndRoute(r);
@@ -149,6 +152,9 @@ namespace PlatformServer
                 case "/sms/setOutSideProdInfoMark.action": return OutSideProdInfoMark(r, true);
                 case "/web/companyInfo/query.action": return CompanyInfo(r, false);
                 case "/web/companyInfo/update.action": return CompanyInfo(r, true);
+                case "/third/getVsoftAccessKey.action": return AccessKey(r);
+                case "/sms/SMSService": return HangupSmsPage(r);
+                case "/web/ewap.action": return EWap(r);
                 case "/hangupSms/getAll.action":
                 case "/hangupSms/saveConfig.action":
                 case "/hangupSms/deleteConfig.action":
@@ -446,6 +452,63 @@ namespace PlatformServer
                 case "/call/release": return Push.Release(r.Form["callId"]) ? "released" : "no such call";
                 default: return null;
             }
+        }
+
+        /// <summary>
+        /// The key the hang-up SMS page is opened with: one per account, handed to its session.
+        /// </summary>
+        private string AccessKey(Request r)
+        {
+            Dictionary<string, object> account = SessionAccount(r);
+            if (account == null)
+                return Reply("11", "会话已失效，请重新登录");
+            if (!account.ContainsKey("accessKey"))
+                account["accessKey"] = Guid.NewGuid().ToString("N");
+            return Reply("00", "", "accessKey", account["accessKey"]);
+        }
+
+        /// <summary>
+        /// The hang-up SMS page: the rules of the key's enterprise, or a refusal for a wrong key.
+        /// </summary>
+        private string HangupSmsPage(Request r)
+        {
+            Dictionary<string, object> account = m_Platform.FindAccountByAccessKey(r.Form["AccessKey"]);
+            if (account == null)
+                return "<html><body><p>AccessKey无效，拒绝访问。</p></body></html>";
+            Dictionary<string, object> ent = m_Platform.Enterprise((string)account["entId"]);
+            StringBuilder html = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>挂机短信</title></head><body><h3>" + HttpUtility.HtmlEncode(ent["entName"]) + " 挂机短信规则</h3><table>");
+            if (ent.ContainsKey("hangupSms"))
+                foreach (Dictionary<string, object> rule in (List<Dictionary<string, object>>)ent["hangupSms"])
+                    html.Append("<tr><td>" + HttpUtility.HtmlEncode(rule["agentTel"]) + "</td><td>" + rule["begin"] + "-" + rule["end"] + "</td><td>" + HttpUtility.HtmlEncode(rule["content"]) + "</td></tr>");
+            return html.Append("</table></body></html>").ToString();
+        }
+
+        /// <summary>
+        /// Publishes a promotion page from reqinfo (title, content, begin/end time) and returns its
+        /// short address, which the stand-in serves under /e/.
+        /// </summary>
+        private string EWap(Request r)
+        {
+            Dictionary<string, object> ent = SessionEnterprise(r);
+            if (ent == null)
+                return Reply("11", "会话已失效，请重新登录");
+            Dictionary<string, object> promotion = new Dictionary<string, object>();
+            foreach (System.Text.RegularExpressions.Match field in System.Text.RegularExpressions.Regex.Matches(r.Form["reqinfo"] ?? string.Empty, "\"(\\w+)\"\\s*:\\s*\"((?:[^\"\\\\]|\\\\.)*)\""))
+                promotion[field.Groups[1].Value] = System.Text.RegularExpressions.Regex.Unescape(field.Groups[2].Value);
+            object title;
+            if (!promotion.TryGetValue("title", out title) || string.IsNullOrEmpty((string)title))
+                return m_Json.Serialize(new Dictionary<string, object> { { "optstate", "0" }, { "optrst", "推广标题不能为空" } });
+            string id = m_Platform.AddPromotion(promotion);
+            return m_Json.Serialize(new Dictionary<string, object> { { "optstate", "1" }, { "shorturl", BaseUrl + "e/" + id } });
+        }
+
+        private string PromotionPage(Request r)
+        {
+            Dictionary<string, object> promotion = m_Platform.Promotion(r.Path.Substring(3));
+            if (promotion == null)
+                return null;
+            return "<html><head><meta charset=\"utf-8\"><title>" + HttpUtility.HtmlEncode(promotion["title"]) + "</title></head><body><h3>" + HttpUtility.HtmlEncode(promotion["title"]) + "</h3><p>"
+                + HttpUtility.HtmlEncode(promotion.ContainsKey("content") ? promotion["content"] : "") + "</p><p>" + HttpUtility.HtmlEncode(promotion.ContainsKey("begintime") ? promotion["begintime"] : "") + " - " + HttpUtility.HtmlEncode(promotion.ContainsKey("endtime") ? promotion["endtime"] : "") + "</p></body></html>";
         }
     }
 }

@@ -48,6 +48,29 @@ namespace PlatformServer
             return m_Accounts.FirstOrDefault(a => (string)a["phone"] == phone);
         }
 
+        public Dictionary<string, object> FindAccountByAccessKey(string key)
+        {
+            return m_Accounts.FirstOrDefault(a => a.ContainsKey("accessKey") && (string)a["accessKey"] == key);
+        }
+
+        private readonly Dictionary<string, Dictionary<string, object>> m_Promotions = new Dictionary<string, Dictionary<string, object>>();
+
+        /// <summary>
+        /// Stores a published promotion page and returns the short id it is served under.
+        /// </summary>
+        public string AddPromotion(Dictionary<string, object> promotion)
+        {
+            string id = (m_Promotions.Count + 1).ToString("x4");
+            m_Promotions[id] = promotion;
+            return id;
+        }
+
+        public Dictionary<string, object> Promotion(string id)
+        {
+            Dictionary<string, object> promotion;
+            return m_Promotions.TryGetValue(id, out promotion) ? promotion : null;
+        }
+
         public Dictionary<string, object> FindAccountByToken(string token)
         {
             return m_Accounts.FirstOrDefault(a => a.ContainsKey("udbToken") && (string)a["udbToken"] == token);

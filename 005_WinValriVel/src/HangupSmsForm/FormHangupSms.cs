@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using WinValriVel.Core.Config;
 using WinValriVel.Core.Service;
 
 namespace WinValriVel.HangupSmsForm
@@ -37,7 +38,7 @@ namespace WinValriVel.HangupSmsForm
         {
             // EndInvoke rethrows any exception raised inside GetAccessKey.
             asyncGetHangupSmsDelegate.EndInvoke(asyncResult); //等待异步调用线程执行完毕  
-            string url = "http://203.0.113.10:8199/sms/SMSService";
+            string url = AppConfig.GetConfig("HangupSmsPageUrl") ?? "http://203.0.113.10:8199/sms/SMSService";
 
             // A null or empty key shows the message and skips navigation.
             if (string.IsNullOrEmpty(accessKey))
@@ -46,15 +47,18 @@ namespace WinValriVel.HangupSmsForm
                 return;
             }
             //将数据反馈到UI
-            if (this.InvokeRequired)
+            // The WebBrowser must be touched on the UI thread, so navigation is posted there.
+            MethodInvoker method = () =>
             {
-                // The WebBrowser must be touched on the UI thread, so navigation is posted there.
-                MethodInvoker method = () =>
-                {
-                    webBrowserHangupSms.Navigate(url + "?AccessKey=" + accessKey + "&PageNo=1");
-                };
+                webBrowserHangupSms.Navigate(url + "?AccessKey=" + accessKey + "&PageNo=1");
+                // Mono的WebBrowser没有浏览器内核，不会去请求页面，由程序取回页面内容
+                if (Type.GetType("Mono.Runtime") != null)
+                    webBrowserHangupSms.DocumentText = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(url + "?AccessKey=" + accessKey + "&PageNo=1");
+            };
+            if (this.InvokeRequired)
                 BeginInvoke(method);
-            }
+            else
+                method();
         }
     }
 }

@@ -7,14 +7,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using WinValriVel.Core;
 using WinValriVel.Core.Contact;
-using WinValriVel.Core.DataCache;
-using WinValriVel.Core.Help;
 using WinValriVel.Core.Helper;
 using WinValriVel.Core.Sms;
-using WinValriVel.DataAccess._2_1.Invoice;
-using WinValriVel.DataAccess.AccessLayer;
 using WinValriVel.Core.Login;
-using WinValriVel.DataAccess._2_1.PromotionSvc;
 
 namespace WinValriVel.PromotionForm
 {

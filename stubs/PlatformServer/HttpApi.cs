@@ -324,10 +324,9 @@ namespace PlatformServer
 
         private string OutSideProdInfoMark(Request r, bool set)
         {
-            Dictionary<string, object> account = SessionAccount(r);
-            if (account == null)
+            Dictionary<string, object> ent = SessionEnterprise(r);
+            if (ent == null)
                 return Reply("11", "会话已失效，请重新登录");
-            Dictionary<string, object> ent = m_Platform.Enterprise((string)account["entId"]);
             if (set)
                 ent["outSideProdInfoMark"] = string.Equals(r.Form["mark"], "true", StringComparison.OrdinalIgnoreCase);
             return Reply("00", "", "mark", Platform.Flag(ent, "outSideProdInfoMark"));

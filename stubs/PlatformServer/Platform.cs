@@ -23,6 +23,8 @@ namespace PlatformServer
         // Versions go on from the clock, so a client that synced with an earlier run still gets new rows.
         private int m_Version = (int)((DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         private readonly List<Dictionary<string, object>> m_Sms = new List<Dictionary<string, object>>();
+        // short id → published promotion page.
+        private readonly Dictionary<string, Dictionary<string, object>> m_Promotions = new Dictionary<string, Dictionary<string, object>>();
         // Call_ID → outcome of a finished incoming call whose T_BoundLog row the client has not uploaded yet.
         private readonly Dictionary<string, Dictionary<string, object>> m_PendingCalls = new Dictionary<string, Dictionary<string, object>>();
 
@@ -52,8 +54,6 @@ namespace PlatformServer
         {
             return m_Accounts.FirstOrDefault(a => a.ContainsKey("accessKey") && (string)a["accessKey"] == key);
         }
-
-        private readonly Dictionary<string, Dictionary<string, object>> m_Promotions = new Dictionary<string, Dictionary<string, object>>();
 
         /// <summary>
         /// Stores a published promotion page and returns the short id it is served under.

@@ -102,7 +102,7 @@ namespace WinValriVel.BoundForm
             // ColumnType
             // 
             this.ColumnType.Width = 80;
-            this.ColumnType.DataPropertyName = "CallType";
+            this.ColumnType.DataPropertyName = "CallTypeText";
             this.ColumnType.HeaderText = "类型";
             this.ColumnType.Name = "ColumnType";
             // 

@@ -17,7 +17,6 @@ namespace WinValriVel.BoundForm
         {
             InitializeComponent();
             this.dataGridViewBound.AutoGenerateColumns = false;
-            this.dataGridViewBound.CellFormatting += new DataGridViewCellFormattingEventHandler(dataGridViewBound_CellFormatting);
             this.dataGridViewBound.CellClick += new DataGridViewCellEventHandler(dataGridViewBound_CellClick);
         }
 
@@ -35,19 +34,6 @@ namespace WinValriVel.BoundForm
             this.panelPopup.Visible = false;
         }
 
-        private static string CallTypeText(BoundLog log)
-        {
-            if (log.CallType == (int)BoundLogEnum.CallType.Out)
-                return "呼出";
-            return log.IsAnswered == (int)BoundLogEnum.CallAnswered.Answered ? "已接来电" : "未接来电";
-        }
-
-        private void dataGridViewBound_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            if (this.dataGridViewBound.Columns[e.ColumnIndex] == this.ColumnType)
-                e.Value = CallTypeText((BoundLog)this.dataGridViewBound.Rows[e.RowIndex].DataBoundItem);
-        }
-
         private BoundLog SelectedLog()
         {
             return this.dataGridViewBound.CurrentRow == null ? null : this.dataGridViewBound.CurrentRow.DataBoundItem as BoundLog;
@@ -60,7 +46,7 @@ namespace WinValriVel.BoundForm
                 return;
             string number = log.OppsiteNumber;
             string area = AreaCode.AreaCodeUtil.GetAreaString(ref number);
-            this.labelDetail.Text = CallTypeText(log) + "  " + log.OppsiteNumber + "\r\n" + area + "\r\n" + log.OppsiteName + "\r\n" + log.StartTime.ToString("yyyy-MM-dd HH:mm:ss") + "  " + log.Duration + "秒";
+            this.labelDetail.Text = log.CallTypeText + "  " + log.OppsiteNumber + "\r\n" + area + "\r\n" + log.OppsiteName + "\r\n" + log.StartTime.ToString("yyyy-MM-dd HH:mm:ss") + "  " + log.Duration + "秒";
             this.panelPopup.Visible = true;
             this.panelPopup.BringToFront();
         }

@@ -36,8 +36,7 @@ namespace WinValriVel.ContactForm
             List<KeyValuePair<DateTime, string>> history = new List<KeyValuePair<DateTime, string>>();
             foreach (BoundLog log in BoundLogAccessManager.GetAllBoundLogByPhoneNumberOrLinkmanID(phone, linkmanId))
             {
-                string kind = log.CallType == (int)BoundLogEnum.CallType.Out ? "呼出" : log.IsAnswered == (int)BoundLogEnum.CallAnswered.Answered ? "已接来电" : "未接来电";
-                history.Add(new KeyValuePair<DateTime, string>(log.StartTime, kind + " " + log.OppsiteNumber + (log.Duration > 0 ? " " + log.Duration + "秒" : "")));
+                history.Add(new KeyValuePair<DateTime, string>(log.StartTime, log.CallTypeText + " " + log.OppsiteNumber + (log.Duration > 0 ? " " + log.Duration + "秒" : "")));
             }
             DataTable sms = SmsAccessManager.GetSmsDataByLinkmanIDorPhoneNumber(linkmanId, phone);
             if (sms != null)

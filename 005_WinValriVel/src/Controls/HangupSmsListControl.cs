@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using WinValriVel.Core;
 using WinValriVel.Core.ServerRequest.Results;
@@ -25,23 +24,9 @@ namespace WinValriVel.Controls
     /// <summary>
     /// 工作台挂机短信规则列表：双击一项修改规则，保存后触发SaveHangupSms
     /// </summary>
-    public class HangupSmsListControl : ListBox
+    public class HangupSmsListControl : HomeListControl<HangupSmsControlData>
     {
         public event SaveConfigEventHandler SaveHangupSms;
-
-        public HangupSmsListControl()
-        {
-            this.BorderStyle = BorderStyle.None;
-            this.IntegralHeight = false;
-            this.FormattingEnabled = true;
-        }
-
-        public void LoadData(List<HangupSmsControlData> list)
-        {
-            this.Items.Clear();
-            foreach (HangupSmsControlData item in list)
-                this.Items.Add(item);
-        }
 
         protected override void OnFormat(ListControlConvertEventArgs e)
         {

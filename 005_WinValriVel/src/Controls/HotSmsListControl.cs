@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using WinValriVel.Core.Sms;
 
@@ -18,21 +17,8 @@ namespace WinValriVel.Controls
     /// <summary>
     /// 工作台热门短信列表：双击一项用它的内容写短信
     /// </summary>
-    public class HotSmsListControl : ListBox
+    public class HotSmsListControl : HomeListControl<HotSmsControlData>
     {
-        public HotSmsListControl()
-        {
-            this.BorderStyle = BorderStyle.None;
-            this.IntegralHeight = false;
-            this.FormattingEnabled = true;
-        }
-
-        public void LoadData(List<HotSmsControlData> list)
-        {
-            this.Items.Clear();
-            foreach (HotSmsControlData item in list)
-                this.Items.Add(item);
-        }
 
         protected override void OnFormat(ListControlConvertEventArgs e)
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using WinValriVel.Core.Task;
 using WinValriVel.TaskForm;
@@ -21,25 +20,11 @@ namespace WinValriVel.Controls
     /// <summary>
     /// 工作台任务列表：双击一项修改任务，保存后触发SaveTaskData
     /// </summary>
-    public class TaskListControl : ListBox
+    public class TaskListControl : HomeListControl<TaskCntrolData>
     {
         public delegate void SaveTaskDataEventHandler();
 
         public event SaveTaskDataEventHandler SaveTaskData;
-
-        public TaskListControl()
-        {
-            this.BorderStyle = BorderStyle.None;
-            this.IntegralHeight = false;
-            this.FormattingEnabled = true;
-        }
-
-        public void LoadData(List<TaskCntrolData> list)
-        {
-            this.Items.Clear();
-            foreach (TaskCntrolData item in list)
-                this.Items.Add(item);
-        }
 
         protected override void OnFormat(ListControlConvertEventArgs e)
         {

@@ -27,6 +27,19 @@ namespace WinValriVel.Core.BoundLog
         public int BoundType { get; set; }
 
         /// <summary>
+        /// 呼出、已接来电或未接来电
+        /// </summary>
+        public string CallTypeText
+        {
+            get
+            {
+                if (CallType == (int)BoundLogEnum.CallType.Out)
+                    return "呼出";
+                return IsAnswered == (int)BoundLogEnum.CallAnswered.Answered ? "已接来电" : "未接来电";
+            }
+        }
+
+        /// <summary>
         /// 由查询结果的一行填写
         /// </summary>
         public void SetBoundLogData(DataRow row)

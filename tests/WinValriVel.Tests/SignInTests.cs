@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using WinValriVel.Core;
 using WinValriVel.Core.Contact;
+using WinValriVel.Core.Helper;
 using WinValriVel.Core.Login;
 using WinValriVel.Core.ServerRequest;
 using Xunit;
@@ -54,6 +55,18 @@ namespace WinValriVel.Tests
             Assert.Equal("13800000022", asked);
             Assert.False(loginService.Login("13800000022", "123456", "13900000000", out reLogin));
             Assert.True(loginService.Login("13800000022", "123456", "13800000000", out reLogin));
+        }
+
+        [Fact]
+        public void LostSessionIsRenewedWithTheSignedInAccount()
+        {
+            database.SignIn();
+            string heartBeatUrl = AppMain.Instance.LoginInfo.AuthResult.AppNodeUrl + ServerUrls.DoHeartBeat;
+            HttpHelper.CookieString = "JSESSIONID=lost";
+            Assert.Equal("11", ServerRequest.DoHeartBeat(heartBeatUrl));
+
+            Assert.True(AppMain.Instance.Relogin(null));
+            Assert.Equal("00", ServerRequest.DoHeartBeat(heartBeatUrl));
         }
 
         [Fact]

@@ -87,6 +87,8 @@ namespace WinValriVel.Core
             heartBeat.HeartBeatOnlineValid += delegate { OnlineStatus = OnlineStatus.Online; };
             heartBeat.HeartBeatOfflineValid += delegate { OnlineStatus = OnlineStatus.Online; };
             heartBeat.HeartBeatOnlineTimeout += delegate { OnlineStatus = OnlineStatus.Offline; };
+            // 在线时会话失效：在心跳线程上用登录的账号重新登录，不成功时提示重新登录
+            heartBeat.HeartBeatOnlineInvalid += delegate { if (!Relogin(null)) formRelogin.Start(true); };
             heartBeat.HeartBeatOnlineInvalidUpToCount += delegate { formRelogin.Start(true); };
             heartBeat.HeartBeatOfflineInvalid += delegate { formRelogin.Start(true); };
             heartBeat.Start();
@@ -125,6 +127,34 @@ namespace WinValriVel.Core
                     formCallPopup.CallInfoFinish(callInfo);
             }, null);
             pushClient.Start();
+        }
+
+        /// <summary>
+        /// 用登录的账号重新登录，恢复失效的会话；不成功时保留原来的登录信息
+        /// </summary>
+        public bool Relogin(ShowInfoEventHandler loginStatusChanged)
+        {
+            LoginService loginService = new LoginService();
+            loginService.PackagedLoginPortalStr = AppConfig.GetConfig("PackLoginPortalList");
+            if (loginStatusChanged != null)
+                loginService.LoginStatusChanged += loginStatusChanged;
+            LoginInfo lastLoginInfo = LoginInfo;
+            // 管理员号码登录时LastLoginName是管理员号码，登录号码在LoginNumber
+            bool isAdminNoLogin = SystemConfig.Instance.GetBoolean("IsAdminNoLogin");
+            string phone = isAdminNoLogin ? SystemConfig.Instance.GetValue("LoginNumber") : loginService.LastLoginName;
+            string adminNo = isAdminNoLogin ? loginService.LastLoginName : string.Empty;
+            OnlineStatus lastOnlineStatus = OnlineStatus;
+            // 在线登录成功即在线；只能离线登录时Login改回离线
+            OnlineStatus = OnlineStatus.Online;
+            HttpHelper.CookieString = string.Empty;
+            if (loginService.Relogin(phone, loginService.LastLoginPassword, adminNo))
+            {
+                logger.Info("重新登录成功");
+                return true;
+            }
+            LoginInfo = lastLoginInfo;
+            OnlineStatus = lastOnlineStatus;
+            return false;
         }
 
         /// <summary>
@@ -205,6 +235,7 @@ namespace WinValriVel.Core
             smsTemplateService = null;
             switchEntService = null;
             formRelogin = null;
+            HttpHelper.CookieString = string.Empty;
             if (DaoForSqlServerCe != null)
             {
                 DaoForSqlServerCe.CloseConnection();

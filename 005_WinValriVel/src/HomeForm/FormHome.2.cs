@@ -75,6 +75,13 @@ namespace WinValriVel.HomeForm
             panelHangupSmsConfig.ClientSizeChanged += new EventHandler(panelHangupSmsConfig_ClientSizeChanged);
             panelHotSmsList.ClientSizeChanged += new EventHandler(panelHotSms_ClientSizeChanged);
             SmsTemplateService.ShowHotSms += new SmsTemplateService.ShowHotSmsEventHandler(SmsTemplateService_ShowHotSms);
+            // 每次登录新建首页，注销后释放的首页不再接收
+            this.Disposed += delegate
+            {
+                ControllerForImport.RefreshContact -= Instance_RefreshContact;
+                FormSendSms.RefreshSend -= FormSendSms_RefreshSend;
+                SmsTemplateService.ShowHotSms -= SmsTemplateService_ShowHotSms;
+            };
             taskListControl1.SaveTaskData += new TaskListControl.SaveTaskDataEventHandler(taskListControl1_SaveTaskData);
             // The task panel starts in its empty state until ShowTaskInfo has loaded the list.
             taskListControl1.Visible = false;

@@ -28,6 +28,13 @@ namespace WinValriVel.Navigation
             DataSync.RefreshData += new EventHandler(DataSync_RefreshLinkmanGroup);
             FormImport.RefreshNavigation += new EventHandler(FormImport_RefreshNavigation);
             HelperForImport.RefreshNavigation += new EventHandler(HelperForImport_RefreshNavigation);
+            // 每次登录新建导航，注销后释放的导航不再接收
+            this.Disposed += delegate
+            {
+                DataSync.RefreshData -= DataSync_RefreshLinkmanGroup;
+                FormImport.RefreshNavigation -= FormImport_RefreshNavigation;
+                HelperForImport.RefreshNavigation -= HelperForImport_RefreshNavigation;
+            };
 
         }
 

@@ -34,6 +34,7 @@ namespace WinValriVel.NotifyForm
             this.PictureBoxWarning = new System.Windows.Forms.PictureBox();
             this.ProgressBarClose = new System.Windows.Forms.ProgressBar();
             this.timerRefreshContent = new System.Windows.Forms.Timer(this.components);
+            this.btnRelogin = new ElraTra.Common.UI.ButtonWithGlassStyle();
             this.fillPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBoxWarning)).BeginInit();
             this.SuspendLayout();
@@ -43,6 +44,7 @@ namespace WinValriVel.NotifyForm
             this.fillPanel1.Controls.Add(this.lblInfo);
             this.fillPanel1.Controls.Add(this.PictureBoxWarning);
             this.fillPanel1.Controls.Add(this.ProgressBarClose);
+            this.fillPanel1.Controls.Add(this.btnRelogin);
             this.fillPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fillPanel1.LinearGradientEndColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(238)))), ((int)(((byte)(248)))));
             this.fillPanel1.LinearGradientStartColor = System.Drawing.Color.FromArgb(((int)(((byte)(246)))), ((int)(((byte)(249)))), ((int)(((byte)(253)))));
@@ -83,6 +85,17 @@ namespace WinValriVel.NotifyForm
             this.ProgressBarClose.TabIndex = 26;
             this.ProgressBarClose.Visible = false;
             // 
+            // btnRelogin
+            // 
+            this.btnRelogin.BackColor = System.Drawing.Color.Transparent;
+            this.btnRelogin.IsActiveExtProperty = true;
+            this.btnRelogin.Location = new System.Drawing.Point(155, 128);
+            this.btnRelogin.Name = "btnRelogin";
+            this.btnRelogin.Size = new System.Drawing.Size(75, 26);
+            this.btnRelogin.TabIndex = 27;
+            this.btnRelogin.Text = "重新登录";
+            this.btnRelogin.Click += new System.EventHandler(this.btnRelogin_Click);
+            // 
             // timerRefreshContent
             // 
             this.timerRefreshContent.Tick += new System.EventHandler(this.timerRefreshContent_Tick);
@@ -111,5 +124,6 @@ namespace WinValriVel.NotifyForm
         private System.Windows.Forms.PictureBox PictureBoxWarning;
         private System.Windows.Forms.ProgressBar ProgressBarClose;
         private System.Windows.Forms.Timer timerRefreshContent;
+        private ElraTra.Common.UI.ButtonWithGlassStyle btnRelogin;
     }
 }

@@ -4,6 +4,7 @@ using System.Drawing;
 using DataAccess;
 using WinValriVel.Core.Helper;
 using WinValriVel.BaseForm;
+using WinValriVel.Core;
 
 namespace WinValriVel.NotifyForm
 {
@@ -212,9 +213,29 @@ namespace WinValriVel.NotifyForm
             this.Hide();
         }
 
+        /// <summary>
+        /// 用登录的账号重新登录：成功时停止倒计时并隐藏，失败时显示服务器的提示，倒计时继续
+        /// </summary>
         private void btnRelogin_Click(object sender, EventArgs e)
         {
-
+            btnRelogin.Enabled = false;
+            string message = string.Empty;
+            System.Threading.ThreadPool.QueueUserWorkItem(delegate
+            {
+                bool success = AppMain.Instance.Relogin(delegate(string info) { message = info; });
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    btnRelogin.Enabled = true;
+                    if (success)
+                    {
+                        timerRefreshContent.Stop();
+                        this.ProgressBarClose.Visible = false;
+                        this.Hide();
+                    }
+                    else
+                        MessageBox.Show(this, message, "重新登录");
+                }));
+            });
         }
 
     }

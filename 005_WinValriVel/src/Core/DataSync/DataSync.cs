@@ -138,12 +138,11 @@ namespace WinValriVel.Core.DataSync
                     logger.Info("离线状态，不进行数据同步。在" + dataSyncInterval + "ms后进行下次同步。");
                 }
                 // The wait is dataSyncInterval * 100 ticks of 10 ms, roughly dataSyncInterval
-                // seconds plus the time spent in DoEvents. For example, an interval of 30 gives
+                // seconds. For example, an interval of 30 gives
                 // 3000 ticks, about 30 s.
                 for (int i = 0; i < dataSyncInterval * 100; i++)
                 {
                     Thread.Sleep(10);
-                    Application.DoEvents();
                 }
             }
         }
@@ -155,7 +154,6 @@ namespace WinValriVel.Core.DataSync
             {
                 UpdateTable(tableName);
                 Thread.Sleep(100);
-                Application.DoEvents();
             }
 
             // Raised on the sync thread with null sender and args, after all tables, including
@@ -176,7 +174,6 @@ namespace WinValriVel.Core.DataSync
             {
                 CommitTable(tableName);
                 Thread.Sleep(100);
-                Application.DoEvents();
             }
             logger.Info("完成提交数据");
         }

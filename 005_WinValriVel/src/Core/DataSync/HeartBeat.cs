@@ -126,7 +126,7 @@ namespace WinValriVel.Core.DataSync
 
         /// <summary>
         /// The first beat runs at once. The wait is heartBeatInterval × 100 steps of 10 ms, so 60 s
-        /// is 6000 steps, and time spent in DoEvents adds to it.
+        /// is 6000 steps.
         /// </summary>
         public void Run()
         {
@@ -138,7 +138,6 @@ namespace WinValriVel.Core.DataSync
                 {
                     i++;
                     Thread.Sleep(10);
-                    System.Windows.Forms.Application.DoEvents();
                 }
             }
         }

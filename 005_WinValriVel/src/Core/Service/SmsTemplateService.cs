@@ -386,7 +386,6 @@ namespace WinValriVel.Core.Service
                 for (int i = 0; i < SleepTime / 1000; i++)
                 {
                     System.Threading.Thread.Sleep(1000);
-                    System.Windows.Forms.Application.DoEvents();
                 }
             }
         }

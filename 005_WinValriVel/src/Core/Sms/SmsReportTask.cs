@@ -92,11 +92,10 @@ namespace WinValriVel.Core.Sms
             {
                 RunTask();
                 // taskInterval is in seconds, with 100 sleeps of 10 ms per second. For example, 60
-                // gives 6000 iterations, about 60 s plus the DoEvents time.
+                // gives 6000 iterations, about 60 s.
                 for (int iTime = 0; iTime < taskInterval * 100; iTime++)
                 {
                     Thread.Sleep(10);
-                    Application.DoEvents();
                 }
             }
         }
@@ -173,7 +172,6 @@ namespace WinValriVel.Core.Sms
                         SmsAccessManager.SetSmsStatus(msgID, resendSmsType, returnCode);
 
                         Thread.Sleep(0);
-                        Application.DoEvents();
 
                     }
 

@@ -102,6 +102,8 @@ namespace PlatformServer
 
         private static string Shorten(string text)
         {
+            if (text == null)
+                return "404";
             return text.Length > 160 ? text.Substring(0, 160) + "…" : text;
         }
 
@@ -219,14 +221,12 @@ namespace PlatformServer
             if (account == null)
                 return Reply("11", "会话已失效，请重新登录");
             Dictionary<string, object> ent = m_Platform.Enterprise((string)account["entId"]);
-            Dictionary<string, object> prod = new Dictionary<string, object>
+            // The enterprise's product from the seed; the e-promotion function points at this stand-in.
+            Dictionary<string, object> prod = new Dictionary<string, object>((Dictionary<string, object>)ent["prod"]);
+            prod["funcs"] = ((object[])prod["funcs"]).Concat(new object[]
             {
-                { "prodId", "P1" }, { "prodName", "企业通讯助手" }, { "smsTariffRemind", "" }, { "smsFreeAmount", 100 },
-                { "smsFreeAmountMessage", "" }, { "smsSendLimit", 1000 }, { "smsOutSideProdInfoEnabled", "false" },
-                { "funcs", new object[] { "baseFunction_bz", "smsHangup_bz", "smsSignature_bz", "promotion_bz",
-                    new Dictionary<string, object> { { "ewap", new Dictionary<string, object> { { "type", "ewap" }, { "url", BaseUrl + "web/ewap.action" } } } },
-                    new Dictionary<string, object> { { "contactOutBound_bz", new Dictionary<string, object> { { "openEnabled", "true" }, { "outBoundremind", "" }, { "showEnabled", "true" } } } } } }
-            };
+                new Dictionary<string, object> { { "ewap", new Dictionary<string, object> { { "type", "ewap" }, { "url", BaseUrl + "web/ewap.action" } } } }
+            }).ToArray();
             return Reply("00", "登录成功", "extraInfo", new Dictionary<string, object>
             {
                 { "entId", ent["entId"] }, { "entName", ent["entName"] }, { "entAlias", ent["entName"] }, { "entShortName", ent["entName"] },
@@ -239,14 +239,12 @@ namespace PlatformServer
 
         private string SysConfig(Request r)
         {
-            if (SessionAccount(r) == null)
+            Dictionary<string, object> ent = SessionEnterprise(r);
+            if (ent == null)
                 return Reply("11", "会话已失效，请重新登录");
-            return Reply("00", "", "extraInfo", new Dictionary<string, object>
-            {
-                { "telProdEnabled", false }, { "smsOnAdmin", true }, { "outboundOnAdmin", true }, { "callLogClassification", true },
-                { "defaultSmsgw", SmsGateway.Config(BaseUrl) },
-                { "smsCaller", new Dictionary<string, object> { { "selectEnabled", false }, { "defaultNo", "accessNo" }, { "sortRule", "telNoFirst" }, { "listRange", new object[0] } } }
-            });
+            Dictionary<string, object> config = new Dictionary<string, object>((Dictionary<string, object>)ent["sysConfig"]);
+            config["defaultSmsgw"] = SmsGateway.Config(BaseUrl);
+            return Reply("00", "", "extraInfo", config);
         }
 
         private string QueryEntInfo(Request r)
@@ -255,11 +253,12 @@ namespace PlatformServer
             if (account == null)
                 return Reply("11", "会话已失效，请重新登录");
             Dictionary<string, object> ent = m_Platform.Enterprise((string)account["entId"]);
+            Dictionary<string, object> prod = (Dictionary<string, object>)ent["prod"];
             return Reply("00", "", "extraInfo", new Dictionary<string, object>
             {
                 { "linkTel", account["phone"] },
                 { "bindingTel", new object[] { new Dictionary<string, object> { { (string)ent["agentTel"], account["phone"] } } } },
-                { "adminNo", ent["adminNo"] }, { "prod", new Dictionary<string, object> { { "prodId", "P1" }, { "funcs", "" } } },
+                { "adminNo", ent["adminNo"] }, { "prod", new Dictionary<string, object> { { "prodId", prod["prodId"] }, { "funcs", string.Join(",", ((object[])prod["funcs"]).OfType<string>()) } } },
                 { "merger", new Dictionary<string, object> { { "merged", false }, { "isMergedEnt", false } } },
                 { "opened", true }, { "funcInfo", new Dictionary<string, object>() }, { "funcExt", new Dictionary<string, object>() }
             });
@@ -287,7 +286,8 @@ namespace PlatformServer
                 int size = data.ContainsKey("pageSize") ? Convert.ToInt32(data["pageSize"]) : 200;
                 List<Dictionary<string, object>> rows = m_Platform.RowsAfter(entId, table, version);
                 List<Dictionary<string, object>> page = rows.Skip(start).Take(size).ToList();
-                int serverVersion = rows.Count == 0 ? version : rows.Max(x => int.Parse((string)x["Version"]));
+                // never negative: the client reads a negative version as a lost session
+                int serverVersion = rows.Count == 0 ? Math.Max(version, 0) : rows.Max(x => int.Parse((string)x["Version"]));
                 Dictionary<string, object> reply = new Dictionary<string, object> { { "dataSize", page.Count }, { table, page } };
                 return serverVersion + m_Json.Serialize(reply);
             }
@@ -425,12 +425,13 @@ namespace PlatformServer
                 case "/hangupSms/deleteConfig.action":
                     return Reply(rules.RemoveAll(x => (string)x["id"] == r.Form["hangupSms.id"]) > 0 ? "0" : "1", "");
                 case "/hangupSms/queryOneKeySetHSConfig.action":
-                    Dictionary<string, object> init = new Dictionary<string, object> { { "agentTel", agentTel }, { "begin", "09:00" }, { "end", "17:00" }, { "smsType", "0" }, { "smsPolicy", "-1" }, { "monthlyLimit", 1000 }, { "content", "感谢致电" + ent["entName"] + "，欢迎再次光临。" } };
-                    return Reply("0", "", "oneKeySetHSConfigs", new Dictionary<string, object> { { r.Form["type"] ?? "init", init } });
+                    // The enterprise's one-key setting: seeded, then what saveOneKeySetHSConfig saved last.
+                    return Reply("0", "", "oneKeySetHSConfigs", new Dictionary<string, object> { { r.Form["type"] ?? "init", ent["oneKeySetHSConfig"] } });
                 default:
                     if (rules.Count > 0 && r.Form["override"] != "1")
                         return Reply("1", "已有挂机短信规则", "total", rules.Count, "conflicted", rules.Count, "hangupSmsConfigs", rules);
                     rules.Clear();
+                    ((Dictionary<string, object>)ent["oneKeySetHSConfig"])["content"] = r.Form["hsContent"] ?? string.Empty;
                     rules.Add(new Dictionary<string, object> { { "id", Guid.NewGuid().ToString("N") }, { "agentTel", agentTel }, { "begin", "09:00" }, { "end", "17:00" }, { "smsType", "0" }, { "smsPolicy", "-1" }, { "content", r.Form["hsContent"] ?? string.Empty } });
                     return Reply("0", "保存成功", "total", rules.Count, "conflicted", 0, "hangupSmsConfigs", rules);
             }

@@ -4,12 +4,17 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using WinValriVel.BulletinForm;
+using WinValriVel.Core;
+using WinValriVel.Core.BoundLog;
 using WinValriVel.Core.Bulletin;
+using WinValriVel.Core.Config;
 using WinValriVel.Core.Consume;
 using WinValriVel.Core.Contact;
 using WinValriVel.Core.Report;
 using WinValriVel.Core.ServerRequest.Results;
 using WinValriVel.Core.Service;
+using WinValriVel.Core.Sms;
+using WinValriVel.Core.Task;
 using WinValriVel.HomeForm;
 using WinValriVel.PromptForm;
 using WinValriVel.ReportForm;
@@ -150,6 +155,69 @@ namespace WinValriVel.Tests
                 Assert.Equal("没有数据", Find<Label>(form, "labelEmpty").Text);
                 Assert.Equal(0, grid.Rows.Count);
             }
+        }
+
+        [Fact]
+        public void HomeListsHotSmsAndTagsOnlyOverdueTasks()
+        {
+            string start = DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd HH:mm:ss");
+            Assert.True(TaskService.EditTask(null, "对账", "昨天到期的对账", start, DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd HH:mm:ss"), false, null, TaskType.Normal, "", "", "", "", false));
+            Assert.True(TaskService.EditTask(null, "送货", "明天到期的送货", start, DateTime.Today.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss"), false, null, TaskType.Normal, "", "", "", "", false));
+            using (FormHome home = new FormHome())
+            {
+                home.Show();
+                home.LoadUIInfo();
+                SmsTemplateService templates = new SmsTemplateService();
+                templates.Init(UserConfig.Instance.UserDataFolder);
+                templates.UpdateSmsTemplate();
+                ListBox hotSms = Find<ListBox>(home, "hotSmsListControl1");
+                ListBox tasks = Find<ListBox>(home, "taskListControl1");
+                WaitFor(() => hotSms.Items.Count >= 2 && tasks.Items.Count >= 2);
+                Assert.Contains(hotSms.Items.Cast<object>(), i => hotSms.GetItemText(i).Contains("节日祝福"));
+                string[] texts = tasks.Items.Cast<object>().Select(i => tasks.GetItemText(i)).ToArray();
+                Assert.Contains(texts, t => t.StartsWith("[过期]") && t.Contains("昨天到期的对账"));
+                Assert.Contains(texts, t => !t.StartsWith("[过期]") && t.Contains("明天到期的送货"));
+            }
+        }
+
+        [Fact]
+        public void WeekCountLeavesOutSmsTheServerAlreadyCounts()
+        {
+            SmsCountStatistic before = new SmsCountStatistic();
+            before.GetUnCommitSmsCount(DateTime.Now);
+            SmsOutbox sms = new SmsOutbox();
+            sms.OrderId = Guid.NewGuid().ToString("N");
+            sms.DestNumber = "13817006002";
+            sms.Content = "本周统计";
+            sms.SplitCount = 1;
+            sms.SubmitTime = sms.SendTime = DateTime.Now;
+            sms.SmsType = SmsType.Normal;
+            sms.SmsStatus = SmsStatus.Sented;
+            sms.Schedule = ScheduleSms.No;
+            Assert.Equal(1, SmsAccessManager.SaveSendSmsData(sms, false));
+            AppMain.Instance.DaoForSqlServerCe.ExecuteSqlNonQuery("update T_SmsOutbox set Version=7 where Order_ID='" + sms.OrderId + "'");
+
+            SmsCountStatistic after = new SmsCountStatistic();
+            after.GetUnCommitSmsCount(DateTime.Now);
+            Assert.Equal(before.UnSyncSmsCountToday, after.UnSyncSmsCountToday);
+            Assert.Equal(before.UnSyncSmsCountThisWeek, after.UnSyncSmsCountThisWeek);
+        }
+
+        [Fact]
+        public void CallReportOpensOnIncomingCallsAndOneKeyHangupSettingKeepsTheSavedText()
+        {
+            BoundLogAccessManager.AddBoundLog("CALL-" + Guid.NewGuid().ToString("N"), DateTime.Now, 5, "13817005002", "02165001000", "8001", "", "",
+                BoundLogEnum.CallType.In, BoundLogEnum.CallAnswered.Answered);
+            using (FormReport form = new FormReport())
+            {
+                form.Show();
+                form.LoadData(ReportType.BoundInfoReport);
+                Assert.Equal("所有来电", Find<ComboBox>(form, "comboBoxBoundType").Text);
+                Assert.Equal(string.Empty, Find<Label>(form, "labelEmpty").Text);
+            }
+
+            HangUpSmsService.SaveAgentTelConfigs("1", "一键设置的挂机短信");
+            Assert.Equal("一键设置的挂机短信", HangUpSmsService.QueryOneKeySetHSConfig("init").Content);
         }
 
         [Fact]

@@ -41,6 +41,7 @@ namespace WinValriVel.Tests
             Assert.Equal("E1001", loginInfo.EntId);
             Assert.Equal(database.PlatformApi.BaseUrl, loginInfo.AuthResult.AppNodeUrl);
             Assert.True(loginInfo.IsSmsEnabled);
+            Assert.True(loginInfo.IsShowHome_Link);
         }
 
         [Fact]

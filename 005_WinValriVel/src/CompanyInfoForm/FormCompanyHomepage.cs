@@ -5,7 +5,7 @@ namespace WinValriVel.CompanyInfoForm
     /// <summary>
     /// 旺铺主页：在窗体中浏览旺铺的主页地址
     /// </summary>
-    public partial class FormCompanyHomepage : Form
+    public partial class FormCompanyHomepage : BaseForm.BaseForm
     {
         public FormCompanyHomepage()
         {

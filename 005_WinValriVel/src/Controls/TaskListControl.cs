@@ -29,7 +29,7 @@ namespace WinValriVel.Controls
         protected override void OnFormat(ListControlConvertEventArgs e)
         {
             TaskCntrolData task = (TaskCntrolData)e.ListItem;
-            e.Value = (task.IsAccomplished ? "[已完成] " : task.IsTaskUnDone ? "[过期] " : "") + task.EndTime + "  " + task.Content;
+            e.Value = (task.IsAccomplished ? "[已完成] " : !task.IsTaskUnDone ? "[过期] " : "") + task.EndTime + "  " + task.Content;
         }
 
         protected override void OnDoubleClick(EventArgs e)

@@ -99,13 +99,14 @@ namespace WinValriVel.Core
             bulletinService.Start();
             smsTemplateService = new SmsTemplateService();
             smsTemplateService.Init(ValriVelHelper.GetUserDataPath(AppStartupPath, UserKey()));
-            smsTemplateService.Start();
+            // 首页在主窗体显示时才订阅ShowHotSms：第一次加载排在主窗体显示之后
+            uiContext = System.Threading.SynchronizationContext.Current;
+            uiContext.Post(delegate { smsTemplateService.Start(); }, null);
             switchEntService = new SwitchEntService();
             switchEntService.Start();
             SmsReportTask.Instance.Start();
 
             // 来电推送：推送线程上的事件转到界面线程显示
-            uiContext = System.Threading.SynchronizationContext.Current;
             long userId;
             long.TryParse(LoginInfo.UserID, out userId);
             pushClient = new PushClient(LoginInfo.AuthResult.PushNodeUrl, LoginInfo.EntId, userId, LoginInfo.LoginName);

@@ -115,7 +115,7 @@ namespace WinValriVel.ReportForm
             this.comboBoxTimeType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxTimeType.Items.AddRange(new object[] { "按日", "按月" });
             this.comboBoxBoundType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxBoundType.Items.AddRange(new object[] { "来电已接", "来电未接", "去电已接", "去电未接", "所有来电", "所有通话" });
+            this.comboBoxBoundType.Items.AddRange(new object[] { "来电已接", "来电未接", "去电已接", "去电未接", "所有来电" });
             this.dateTimePickerBegin.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateTimePickerEnd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.labelTo.BackColor = System.Drawing.Color.Transparent;

@@ -17,7 +17,7 @@ namespace WinValriVel.ReportForm
         {
             InitializeComponent();
             this.comboBoxTimeType.SelectedIndex = 0;
-            this.comboBoxBoundType.SelectedIndex = (int)EnumBoundType.AllBound;
+            this.comboBoxBoundType.SelectedIndex = (int)EnumBoundType.AllInBound;
             this.dateTimePickerBegin.Value = DateTime.Today.AddDays(1 - DateTime.Today.Day);
             this.dateTimePickerEnd.Value = DateTime.Today;
         }

@@ -117,7 +117,7 @@ namespace WinValriVel.Core.Sms
 		/// Unlike the other queries, this one takes a half-open range, {0} &lt;= Send_Time &lt;
 		/// {1}, with the sender in {2}.
 		/// </summary>
-		public static string SqlSmsCountThisWeek = "select sum(Count) from T_SmsOutbox where Sms_Status !=0 and Send_Time>=  '{0}' and Send_Time<  '{1}' and ((Is_Index=0 and Is_Multi_Send=1) or (Is_Index=1 and Is_Multi_Send=0)) and  (Sender = '' or Sender='{2}') and (SyncStat ='0' or SyncStat = '1')";
+		public static string SqlSmsCountThisWeek = "select sum(Count) from T_SmsOutbox where Sms_Status !=0 and Send_Time>=  '{0}' and Send_Time<  '{1}' and ((Is_Index=0 and Is_Multi_Send=1) or (Is_Index=1 and Is_Multi_Send=0)) and  (Sender = '' or Sender='{2}') and (SyncStat ='0' or SyncStat = '1') and Version=0";
 
 		/// <summary>
 		/// The NotCT queries match their plain counterparts, except that they leave out destination

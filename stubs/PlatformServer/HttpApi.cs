@@ -65,7 +65,11 @@ namespace PlatformServer
                 {
                     return;
                 }
-                ThreadPool.QueueUserWorkItem(_ => Serve(context));
+                ThreadPool.QueueUserWorkItem(_ =>
+                {
+                    try { Serve(context); }
+                    catch (Exception e) { Console.WriteLine("{0} {1}", context.Request.Url.AbsolutePath, e.Message); }
+                });
             }
         }
 
@@ -411,6 +415,7 @@ namespace PlatformServer
                 ent["hangupSms"] = new List<Dictionary<string, object>>();
             List<Dictionary<string, object>> rules = (List<Dictionary<string, object>>)ent["hangupSms"];
             string agentTel = (string)ent["agentTel"];
+            Dictionary<string, object> oneKey = (Dictionary<string, object>)ent["oneKeySetHSConfigs"];
             switch (r.Path)
             {
                 case "/hangupSms/getAll.action":
@@ -425,14 +430,17 @@ namespace PlatformServer
                 case "/hangupSms/deleteConfig.action":
                     return Reply(rules.RemoveAll(x => (string)x["id"] == r.Form["hangupSms.id"]) > 0 ? "0" : "1", "");
                 case "/hangupSms/queryOneKeySetHSConfig.action":
-                    // The enterprise's one-key setting: seeded, then what saveOneKeySetHSConfig saved last.
-                    return Reply("0", "", "oneKeySetHSConfigs", new Dictionary<string, object> { { r.Form["type"] ?? "init", ent["oneKeySetHSConfig"] } });
+                    // ewap: the e-promotion setting; otherwise what the enterprise saved (entInfo), or the initial one (init).
+                    string type = r.Form["type"] == "ewap" ? "ewap" : oneKey.ContainsKey("entInfo") ? "entInfo" : "init";
+                    return Reply("0", "", "oneKeySetHSConfigs", new Dictionary<string, object> { { type, oneKey[type] } });
                 default:
                     if (rules.Count > 0 && r.Form["override"] != "1")
                         return Reply("1", "已有挂机短信规则", "total", rules.Count, "conflicted", rules.Count, "hangupSmsConfigs", rules);
                     rules.Clear();
-                    ((Dictionary<string, object>)ent["oneKeySetHSConfig"])["content"] = r.Form["hsContent"] ?? string.Empty;
-                    rules.Add(new Dictionary<string, object> { { "id", Guid.NewGuid().ToString("N") }, { "agentTel", agentTel }, { "begin", "09:00" }, { "end", "17:00" }, { "smsType", "0" }, { "smsPolicy", "-1" }, { "content", r.Form["hsContent"] ?? string.Empty } });
+                    Dictionary<string, object> saved = new Dictionary<string, object>((Dictionary<string, object>)oneKey["init"]);
+                    saved["content"] = r.Form["hsContent"] ?? string.Empty;
+                    oneKey[r.Form["type"] ?? "entInfo"] = saved;
+                    rules.Add(new Dictionary<string, object> { { "id", Guid.NewGuid().ToString("N") }, { "agentTel", agentTel }, { "begin", saved["begin"] }, { "end", saved["end"] }, { "smsType", saved["smsType"] }, { "smsPolicy", saved["smsPolicy"] }, { "content", saved["content"] } });
                     return Reply("0", "保存成功", "total", rules.Count, "conflicted", 0, "hangupSmsConfigs", rules);
             }
         }

@@ -34,6 +34,7 @@ namespace WinValriVel.ConsumeForm
         private readonly List<ConsumeItem> items = new List<ConsumeItem>();
         private string consumeRecordId;
         private string callId = string.Empty;
+        private string linkmanId = string.Empty;
 
         public FormAddConsumeRecord()
         {
@@ -41,20 +42,12 @@ namespace WinValriVel.ConsumeForm
         }
 
         /// <summary>
-        /// 新的销售记录：载入客户和产品
+        /// 载入客户和产品；LoadConsumeData先给出的呼叫ID和联系人保留
         /// </summary>
         public void LoadData()
         {
-            LoadConsumeData(string.Empty, string.Empty, string.Empty);
-        }
-
-        /// <summary>
-        /// 来电中的销售记录：记下呼叫ID，并选中来电的联系人
-        /// </summary>
-        public void LoadConsumeData(string consumeId, string callId, string linkmanId)
-        {
-            this.consumeRecordId = string.IsNullOrEmpty(consumeId) ? ValriVelHelper.GetUniqueKey() : consumeId;
-            this.callId = callId ?? string.Empty;
+            if (string.IsNullOrEmpty(this.consumeRecordId))
+                this.consumeRecordId = ValriVelHelper.GetUniqueKey();
             this.items.Clear();
             this.listViewItems.Items.Clear();
             this.comboBoxLinkman.Items.Clear();
@@ -74,6 +67,16 @@ namespace WinValriVel.ConsumeForm
             ShowTotal();
         }
 
+        /// <summary>
+        /// 来电中的销售记录：记下呼叫ID和来电的联系人，LoadData时选中
+        /// </summary>
+        public void LoadConsumeData(string consumeId, string callId, string linkmanId)
+        {
+            this.consumeRecordId = string.IsNullOrEmpty(consumeId) ? ValriVelHelper.GetUniqueKey() : consumeId;
+            this.callId = callId ?? string.Empty;
+            this.linkmanId = linkmanId ?? string.Empty;
+        }
+
         private static double Number(string text)
         {
             double value;
@@ -88,7 +91,9 @@ namespace WinValriVel.ConsumeForm
                 this.labelInfo.Text = "请先在产品管理中添加产品";
                 return;
             }
-            int count = (int)this.numericUpDownCount.Value;
+            // Mono的Value在输入后不一定更新：以输入的数量为准
+            decimal typed;
+            int count = (int)(decimal.TryParse(this.numericUpDownCount.Text, out typed) ? Math.Max(this.numericUpDownCount.Minimum, Math.Min(this.numericUpDownCount.Maximum, typed)) : this.numericUpDownCount.Value);
             double amount = Number(choice.Value.Price) * count;
             int points = (int)Number(choice.Value.Points) * count;
             ConsumeItem item = new ConsumeItem();

@@ -56,11 +56,6 @@ namespace WinValriVel.PromptForm
                 this.labelInfo.Text = "请输入短信内容";
                 return;
             }
-            if (begin.CompareTo(end) >= 0)
-            {
-                this.labelInfo.Text = "结束时间必须晚于开始时间";
-                return;
-            }
             string callType = this.comboBoxCallType.SelectedItem.ToString();
             if (!HangUpSmsService.IsTimeExist(config.Id, config.AgentTel, callType, begin, end))
             {

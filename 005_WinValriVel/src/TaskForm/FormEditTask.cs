@@ -57,6 +57,15 @@ namespace WinValriVel.TaskForm
             this.checkBoxRemind.Checked = task.NeedRemind == "1";
             if (DateTime.TryParse(task.RemindTime, out remind))
                 this.dateTimePickerRemind.Value = remind;
+            // 修改时保留任务保存的开始时间、联系号码和联系人
+            System.Data.DataRow stored = TaskService.GetTaskStartPhoneAndLinkman(taskId);
+            if (stored == null)
+                return;
+            DateTime start;
+            if (DateTime.TryParse(stored["Start_Time"].ToString(), out start))
+                this.dateTimePickerStart.Value = start;
+            this.textBoxPhone.Text = stored["Phone_Number"].ToString();
+            this.linkmanId = stored["Linkman_ID"].ToString();
         }
 
         public void LoadPhoneNumber(string phoneNumber)
@@ -78,16 +87,11 @@ namespace WinValriVel.TaskForm
                 this.textBoxTitle.Focus();
                 return;
             }
-            if (this.dateTimePickerEnd.Value.Date < this.dateTimePickerStart.Value.Date)
-            {
-                this.labelInfo.Text = "截止时间不能早于开始时间";
-                return;
-            }
             string format = "yyyy-MM-dd HH:mm:ss";
             string taskFrom = TaskService.GetTaskFrom(taskType, linkmanId, callId, consumeId);
             bool saved = TaskService.EditTask(isEdit ? taskId : null, title, this.textBoxContent.Text.Trim(),
                 this.dateTimePickerStart.Value.ToString(format), this.dateTimePickerEnd.Value.Date.ToString(format),
-                this.checkBoxRemind.Checked, this.checkBoxRemind.Checked ? this.dateTimePickerRemind.Value.ToString(format) : null,
+                this.checkBoxRemind.Checked, this.dateTimePickerRemind.Value.ToString(format),
                 taskType, taskFrom, linkmanId, callId, this.textBoxPhone.Text.Trim(), isEdit);
             if (!saved)
             {

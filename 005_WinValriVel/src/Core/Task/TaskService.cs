@@ -577,6 +577,16 @@ namespace WinValriVel.Core.Task
         }
 
         /// <summary>
+        /// 任务保存的开始时间、联系号码和联系人，修改任务时带回表单
+        /// </summary>
+        public static DataRow GetTaskStartPhoneAndLinkman(string id)
+        {
+            DataTable table = AppMain.Instance.DaoForSqlServerCe.ExecuteSqlQuery("select Start_Time,Phone_Number,Linkman_ID from T_Task where ID=@ID",
+                new SqlCeParameter[] { new SqlCeParameter("@ID", id) });
+            return table != null && table.Rows.Count > 0 ? table.Rows[0] : null;
+        }
+
+        /// <summary>
         /// 根据任务ID查询具体信息
         /// </summary>
         /// <param name="id">任务ID</param>

@@ -22,7 +22,7 @@ CREATE TABLE T_Label (ID nvarchar(32) PRIMARY KEY, Name nvarchar(100),
 
 CREATE TABLE T_Label_Relation (ID nvarchar(32) PRIMARY KEY, Label_ID nvarchar(32), Linkman_ID nvarchar(32),
   Creator_ID nvarchar(50), Creator_Agent_Tel nvarchar(50), Create_Time datetime NULL, Modify_Time datetime NULL,
-  Version int DEFAULT 0, Is_Deleted int DEFAULT 0, SyncStat int DEFAULT 0, UNIQUE (Label_ID, Linkman_ID));
+  Version int DEFAULT 0, Is_Deleted int DEFAULT 0, SyncStat int DEFAULT 0);
 
 CREATE TABLE T_BoundLog (ID nvarchar(32) PRIMARY KEY, Call_ID nvarchar(100), Call_Type int DEFAULT 0, Is_Answered int DEFAULT 0,
   Oppsite_Number nvarchar(50), My_Number nvarchar(50), CDR_Status int DEFAULT 0, Start_Time datetime NULL, Duration int DEFAULT 0,

@@ -91,7 +91,7 @@ namespace PlatformServer
         }
 
         /// <summary>
-        /// "1": delivered; "0": cancelled; "2": still waiting for its scheduled time; "" unknown.
+        /// "1": delivered (reported once); "0": cancelled; "2": still waiting for its scheduled time; "": no new report.
         /// </summary>
         public static string Status(Platform platform, HttpApi.Request r)
         {
@@ -101,7 +101,13 @@ namespace PlatformServer
             if ((bool)sms["canceled"])
                 return "0";
             DateTime? scheduled = (DateTime?)sms["scheduled"];
-            return scheduled != null && scheduled.Value > DateTime.Now ? "2" : "1";
+            if (scheduled != null && scheduled.Value > DateTime.Now)
+                return "2";
+            // the delivery report is handed out once; after it there is no new report
+            if (sms.ContainsKey("reported"))
+                return "";
+            sms["reported"] = true;
+            return "1";
         }
     }
 }

@@ -71,6 +71,8 @@ namespace WinValriVel.Tests
             Assert.True(LinkManAccessManager.DeleteLinkmanFromGroup(group.GroupId));
             Assert.Empty(LinkManAccessManager.GetLinkmanByLabelID(group.GroupId));
             Assert.Contains(LinkManAccessManager.GetNoGroupLinkMan(), l => l.Id == id);
+            LinkManAccessManager.UpdateLinkmanGroupInfo(id, new List<LinkManGroup>(), new List<LinkManGroup> { group });
+            Assert.Contains(LinkManAccessManager.GetLinkmanByLabelID(group.GroupId), l => l.Id == id);
 
             Assert.True(LinkManAccessManager.DeletedLinkManGroup(group.GroupId));
             Assert.DoesNotContain(LinkManAccessManager.GetLinkManGroupInfoWithoutGroupMembers(), g => g.GroupId == group.GroupId);

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using WinValriVel.Core;
 using WinValriVel.Core.Contact;
+using WinValriVel.Core.ServerRequest;
 using WinValriVel.Core.Sms;
 using WinValriVel.SmsForm;
 using Xunit;
@@ -71,6 +73,29 @@ namespace WinValriVel.Tests
             Assert.Empty(SmsAtPlatform("0211234"));
             DataRow draft = SmsAccessManager.GetSendSmsDataByType(SmsType.All).Rows.Cast<DataRow>().First(r => Convert.ToString(r["Receiver"]).StartsWith("0211234"));
             Assert.Equal("失败", draft["Sms_Status"]);
+        }
+
+        [Fact]
+        public void DeliveredSmsIsNotUploadedAgainAfterTheNextReportPass()
+        {
+            string error;
+            Assert.Equal(1, SmsSendController.Instance.SmsSendHandler(new List<SendObject> { Receiver("陈五", "13817010005") }, "到货通知", SmsType.Normal, ScheduleSms.No, "", "", out error));
+            string msgId = (string)SmsAtPlatform("13817010005").Single()["uuid"];
+            AppMain.Instance.OnlineStatus = OnlineStatus.Offline;
+            Core.DataSync.DataSync dataSync = new Core.DataSync.DataSync();
+            dataSync.Start(AppMain.Instance.LoginInfo.AuthResult.AppNodeUrl + ServerUrls.SyncData, AppMain.Instance.ConnectionString);
+            try
+            {
+                SmsReportTask.Instance.RunTask();
+                dataSync.CommitAll();
+                SmsReportTask.Instance.RunTask();
+                Assert.Equal("2", AppMain.Instance.DaoForSqlServerCe.ExecuteScalar("select SyncStat from T_SmsOutbox where Msg_ID='" + msgId + "'"));
+            }
+            finally
+            {
+                dataSync.Stop();
+                AppMain.Instance.OnlineStatus = OnlineStatus.Online;
+            }
         }
 
         [Fact]

@@ -27,6 +27,8 @@ namespace WinValriVel.ContactForm
             InitializeComponent();
             this.comboBoxGender.SelectedIndex = 0;
             this.dateTimePickerBirthday.Checked = false;
+            // 首页的新建联系人不调用LoadLinkmanInfo：先按新建载入分组
+            LoadLinkmanInfo(null, string.Empty);
         }
 
         private TextBox[] PhoneBoxes()

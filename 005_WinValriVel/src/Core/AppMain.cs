@@ -115,6 +115,8 @@ namespace WinValriVel.Core
             {
                 FormNotify notify = new FormNotify();
                 notify.Data = callInfo;
+                // 来电提醒一直显示，来电弹屏打开时由HideFormNodify关闭
+                notify.IsAutoHide = false;
                 notify.ShowMessage(callInfo.CallInfoDesc, PhoneService.GetCallNotifyMessage(callInfo), callInfo.RingTime);
             }, null);
             PhoneService.Answer += callInfo => uiContext.Post(delegate

@@ -498,7 +498,6 @@ namespace WinValriVel.ImportAndExportForm
             ControllerForImport.Instance.Match();
 
             dataGridViewRelationMap.AutoGenerateColumns = false;
-            dataGridViewRelationMap.DataSource = ControllerForImport.Instance.ItemRelationListMatch;
 
             ColumnChecked.DataPropertyName = "Checked";
             ColumnSourceName.DataPropertyName = "SourceFieldName";
@@ -531,6 +530,7 @@ namespace WinValriVel.ImportAndExportForm
             {
                 Console.WriteLine(ex.Message);
             }
+            dataGridViewRelationMap.DataSource = ControllerForImport.Instance.ItemRelationListMatch;
         }
 
         private void Instance_InfoPromptForImportStatistics(InfoEventArgs e)

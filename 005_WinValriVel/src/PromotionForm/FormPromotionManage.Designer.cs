@@ -184,7 +184,8 @@ namespace WinValriVel.PromotionForm
             // 
             // setTargetForEWapControl1
             // 
-            this.setTargetForEWapControl1.Dock = System.Windows.Forms.DockStyle.Right;
+            this.setTargetForEWapControl1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.setTargetForEWapControl1.Size = new System.Drawing.Size(760, 350);
             this.setTargetForEWapControl1.Name = "setTargetForEWapControl1";
             this.setTargetForEWapControl1.Visible = false;
             // 

@@ -213,6 +213,7 @@ namespace WinValriVel.PromotionForm
             this.textBoxAdvForAddress.BorderColorForNormal = Color.FromArgb(168, 179, 187);
             this.textBoxAdvForAddress.BorderStyle = BorderStyle.FixedSingle;
             this.textBoxAdvForAddress.IsActiveExtProperty = true;
+            this.textBoxAdvForAddress.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.textBoxAdvForAddress.Location = new Point(158, 110);
             this.textBoxAdvForAddress.Name = "textBoxAdvForAddress";
             this.textBoxAdvForAddress.Size = new Size(231, 21);

@@ -103,7 +103,9 @@ namespace WinValriVel.SmsForm
             DataRow row = SelectedRow();
             if (row == null)
                 return;
-            if (Convert.ToString(row["Sms_Status"]) != "定时中")
+            // 多人的一批在状态列显示“点击查看”：以该行的定时标记和定时时间判断
+            DateTime scheduledTime;
+            if (Convert.ToString(row["Is_Scheduled_Sms"]) != "1" || !DateTime.TryParse(Convert.ToString(row["Scheduled_Time"]), out scheduledTime) || scheduledTime < DateTime.Now)
             {
                 MessageBox.Show(this, "只能取消定时中的短信", "取消定时");
                 return;

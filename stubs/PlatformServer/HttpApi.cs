@@ -95,7 +95,7 @@ namespace PlatformServer
             if (request.NewSessionId != null)
                 context.Response.AppendHeader("Set-Cookie", "JSESSIONID=" + request.NewSessionId + "; Path=/");
             bool soap = path == "/ws/SendSMSService";
-            bool page = path == "/sms/SMSService" || path.StartsWith("/e/");
+            bool page = path == "/sms/SMSService";
             byte[] bytes = Encoding.UTF8.GetBytes(soap || page ? reply ?? string.Empty : HttpUtility.UrlEncode(reply ?? string.Empty, Encoding.UTF8));
             context.Response.StatusCode = reply == null ? (soap ? 500 : 404) : 200;
             context.Response.ContentType = soap ? "text/xml; charset=utf-8" : page ? "text/html; charset=utf-8" : "text/plain; charset=utf-8";
@@ -132,8 +132,6 @@ namespace PlatformServer
 
         protected virtual string Handle(Request r)
         {
-            if (r.Path.StartsWith("/e/"))
-                return PromotionPage(r);
             switch (r.Path)
             {
                 case "/sdm/authAndRouteSupportMigrate.action": return AuthAndRoute(r);
@@ -154,8 +152,6 @@ namespace PlatformServer
                 case "/ws/SendSMSService": return SmsGateway.Handle(m_Platform, r);
                 case "/getSmsStatus.do": return SmsGateway.Status(m_Platform, r);
                 case "/sms/querySmsSentNum.action": return SmsSentNum(r);
-                case "/sms/getOutSideProdInfoMark.action": return OutSideProdInfoMark(r, false);
-                case "/sms/setOutSideProdInfoMark.action": return OutSideProdInfoMark(r, true);
                 case "/web/companyInfo/query.action": return CompanyInfo(r, false);
                 case "/web/companyInfo/update.action": return CompanyInfo(r, true);
                 case "/third/getVsoftAccessKey.action": return AccessKey(r);
@@ -326,16 +322,6 @@ namespace PlatformServer
             return Reply("00", "", "resultList", list);
         }
 
-        private string OutSideProdInfoMark(Request r, bool set)
-        {
-            Dictionary<string, object> ent = SessionEnterprise(r);
-            if (ent == null)
-                return Reply("11", "会话已失效，请重新登录");
-            if (set)
-                ent["outSideProdInfoMark"] = string.Equals(r.Form["mark"], "true", StringComparison.OrdinalIgnoreCase);
-            return Reply("00", "", "mark", Platform.Flag(ent, "outSideProdInfoMark"));
-        }
-
         private string Bulletins(Request r)
         {
             long since;
@@ -493,7 +479,7 @@ namespace PlatformServer
 
         /// <summary>
         /// Publishes a promotion page from reqinfo (title, content, begin/end time) and returns its
-        /// short address, which the stand-in serves under /e/.
+        /// short address; the program only stores that address.
         /// </summary>
         private string EWap(Request r)
         {
@@ -506,17 +492,7 @@ namespace PlatformServer
             object title;
             if (!promotion.TryGetValue("title", out title) || string.IsNullOrEmpty((string)title))
                 return m_Json.Serialize(new Dictionary<string, object> { { "optstate", "0" }, { "optrst", "推广标题不能为空" } });
-            string id = m_Platform.AddPromotion(promotion);
-            return m_Json.Serialize(new Dictionary<string, object> { { "optstate", "1" }, { "shorturl", BaseUrl + "e/" + id } });
-        }
-
-        private string PromotionPage(Request r)
-        {
-            Dictionary<string, object> promotion = m_Platform.Promotion(r.Path.Substring(3));
-            if (promotion == null)
-                return null;
-            return "<html><head><meta charset=\"utf-8\"><title>" + HttpUtility.HtmlEncode(promotion["title"]) + "</title></head><body><h3>" + HttpUtility.HtmlEncode(promotion["title"]) + "</h3><p>"
-                + HttpUtility.HtmlEncode(promotion.ContainsKey("content") ? promotion["content"] : "") + "</p><p>" + HttpUtility.HtmlEncode(promotion.ContainsKey("begintime") ? promotion["begintime"] : "") + " - " + HttpUtility.HtmlEncode(promotion.ContainsKey("endtime") ? promotion["endtime"] : "") + "</p></body></html>";
+            return m_Json.Serialize(new Dictionary<string, object> { { "optstate", "1" }, { "shorturl", BaseUrl + "e/" + Guid.NewGuid().ToString("N").Substring(0, 8) } });
         }
     }
 }

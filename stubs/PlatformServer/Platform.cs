@@ -24,7 +24,6 @@ namespace PlatformServer
         private int m_Version = (int)((DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         private readonly List<Dictionary<string, object>> m_Sms = new List<Dictionary<string, object>>();
         // short id → published promotion page.
-        private readonly Dictionary<string, Dictionary<string, object>> m_Promotions = new Dictionary<string, Dictionary<string, object>>();
         // Call_ID → outcome of a finished incoming call whose T_BoundLog row the client has not uploaded yet.
         private readonly Dictionary<string, Dictionary<string, object>> m_PendingCalls = new Dictionary<string, Dictionary<string, object>>();
 
@@ -53,22 +52,6 @@ namespace PlatformServer
         public Dictionary<string, object> FindAccountByAccessKey(string key)
         {
             return m_Accounts.FirstOrDefault(a => a.ContainsKey("accessKey") && (string)a["accessKey"] == key);
-        }
-
-        /// <summary>
-        /// Stores a published promotion page and returns the short id it is served under.
-        /// </summary>
-        public string AddPromotion(Dictionary<string, object> promotion)
-        {
-            string id = (m_Promotions.Count + 1).ToString("x4");
-            m_Promotions[id] = promotion;
-            return id;
-        }
-
-        public Dictionary<string, object> Promotion(string id)
-        {
-            Dictionary<string, object> promotion;
-            return m_Promotions.TryGetValue(id, out promotion) ? promotion : null;
         }
 
         public Dictionary<string, object> FindAccountByToken(string token)
@@ -107,12 +90,6 @@ namespace PlatformServer
         {
             Dictionary<string, object> account;
             return id != null && m_Sessions.TryGetValue(id, out account) ? account : null;
-        }
-
-        public void CloseSessions(string phone)
-        {
-            foreach (string id in m_Sessions.Where(s => (string)s.Value["phone"] == phone).Select(s => s.Key).ToList())
-                m_Sessions.Remove(id);
         }
 
         public IEnumerable<Dictionary<string, object>> Bulletins
@@ -230,12 +207,6 @@ namespace PlatformServer
         {
             return Table(entId, table).Values.Where(r => int.Parse((string)r["Version"]) > version)
                 .OrderBy(r => int.Parse((string)r["Version"])).ToList();
-        }
-
-        public Dictionary<string, object> Row(string entId, string table, string id)
-        {
-            Dictionary<string, object> row;
-            return Table(entId, table).TryGetValue(id, out row) ? row : null;
         }
     }
 }

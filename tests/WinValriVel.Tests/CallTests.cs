@@ -80,17 +80,22 @@ namespace WinValriVel.Tests
         {
             CallInfo rung = null;
             phoneService.Ring += call => rung = call;
-            for (int i = 0; i < 20 && !database.Platform.RowsAfter("E1001", "T_BoundLog", 0).Any(r => (string)r["Oppsite_Number"] == "13917003001"); i++)
+            // The client logs in asynchronously: dial until the call reaches the call log by sync.
+            Func<BoundLog> outbound = () =>
+            {
+                dataSync.UpdateAll();
+                return BoundLogAccessManager.GetBoundLogBySearchType(BoundLogEnum.BoundLogSearchType.OutBound).FirstOrDefault(l => l.OppsiteNumber == "13917003001");
+            };
+            BoundLog dialled = null;
+            for (int i = 0; i < 10 && (dialled = outbound()) == null; i++)
             {
                 phoneService.StartDail("13917003001", "13800000000", "E1001");
-                WaitFor(() => database.Platform.RowsAfter("E1001", "T_BoundLog", 0).Any(r => (string)r["Oppsite_Number"] == "13917003001"), 80);
+                Thread.Sleep(1000);
             }
             Assert.Null(rung);
-
-            dataSync.UpdateAll();
-            BoundLog outbound = BoundLogAccessManager.GetBoundLogBySearchType(BoundLogEnum.BoundLogSearchType.OutBound).First(l => l.OppsiteNumber == "13917003001");
-            Assert.Equal("13800000000", outbound.MyNumber);
-            Assert.Equal(DateTime.Today, outbound.StartTime.Date);
+            Assert.NotNull(dialled);
+            Assert.Equal("13800000000", dialled.MyNumber);
+            Assert.Equal(DateTime.Today, dialled.StartTime.Date);
         }
     }
 }

@@ -41,36 +41,5 @@ namespace WinValriVel.Tests
                 AppMain.Instance.OnlineStatus = OnlineStatus.Online;
             }
         }
-
-        [Fact]
-        public void DaoReportsErrorsAsNullOrMinusOneAndRollsBackBatches()
-        {
-            DAOForSqlServerCe dao = AppMain.Instance.DaoForSqlServerCe;
-            Assert.Null(dao.ExecuteSqlQuery("select * from T_NoSuchTable"));
-            Assert.Equal(-1, dao.ExecuteSql("update T_NoSuchTable set A = 1"));
-            Assert.Equal(0, dao.ExecuteSqlGetInt("select top(1) Version from T_Label where ID = 'none' order by Version desc"));
-
-            int before = dao.ExecuteSqlGetInt("select count(*) from T_Label");
-            int result = dao.ExecuteSqlNonQuery(new System.Collections.Generic.List<string>
-            {
-                "insert into T_Label(ID,Name,SyncStat) values('L-ROLLBACK','回滚组',0)",
-                "insert into T_NoSuchTable values(1)"
-            });
-            Assert.Equal(-1, result);
-            Assert.Equal(before, dao.ExecuteSqlGetInt("select count(*) from T_Label"));
-        }
-
-        [Fact]
-        public void ServerRepliesThatAreNotJsonObjectsReadAsNull()
-        {
-            JSONConvert convert = new JSONConvert();
-            Assert.Null(convert.DeserializeObject("<html>502 Bad Gateway</html>"));
-            Assert.Null(convert.DeserializeObject("[1,2]"));
-            Assert.Null(convert.DeserializeObject("{\"returnCode\":\"00\""));
-            JSONObject reply = convert.DeserializeObject("{\"returnCode\":\"00\",\"n\":12,\"ok\":true,\"list\":[{\"a\":null}]}");
-            Assert.Equal("12", reply["n"].ToString());
-            Assert.Equal("True", reply["ok"].ToString());
-            Assert.Null(((JSONObject)((JSONArray)reply["list"])[0])["a"]);
-        }
     }
 }

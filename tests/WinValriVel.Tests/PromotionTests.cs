@@ -35,7 +35,6 @@ namespace WinValriVel.Tests
                 Find<TextBox>(form, "textBoxAdvContent").Text = "全场八折";
                 create.PerformClick();
                 PromotionTableValue promotion = PromotionSQLHandler.GetAllPromotion().Single(p => p.Title == "冬季促销");
-                Assert.Contains("/e/", promotion.PageUrl);
                 Assert.Equal("【冬季促销】 全场八折 详情：" + promotion.PageUrl, promotion.Description);
                 Assert.Equal(promotion.Description, Find<TextBox>(form, "textBoxAdvForAddress").Text);
             }

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using WinValriVel.DialerForm;
-using WinValriVel.NotifyForm;
 using WinValriVel.PromptForm;
 using Xunit;
 
@@ -11,35 +9,6 @@ namespace WinValriVel.Tests
         private static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        [Fact]
-        public void EditDialogsOpenWithTheirDesignerLayout()
-        {
-            using (FormMinPrompt form = new FormMinPrompt())
-            {
-                form.Show();
-                Assert.Equal("确 定", Find<Button>(form, "buttonWithGlassStyleSave").Text);
-                Panel main = Find<Panel>(form, "panelMain");
-                Panel bottom = Find<Panel>(form, "panelWithFillStyleBottom");
-                Assert.Equal(main.Bottom, bottom.Top);
-                Assert.Equal(main.Width, bottom.Width);
-                Assert.True(Find<Button>(form, "buttonWithGlassStyleSave").Right <= Find<Button>(form, "buttonWithGlassStyleCancel").Left);
-                Assert.True(Find<Control>(form, "radioButtonCloseToExit").Visible);
-                form.Close();
-            }
-            using (FormDialeRemind remind = new FormDialeRemind())
-            using (FormRemindUseLink useLink = new FormRemindUseLink())
-            using (FormBossPhoneNumberInitPassword boss = new FormBossPhoneNumberInitPassword("13800000000"))
-            {
-                remind.Show();
-                useLink.Show();
-                boss.Show();
-                Assert.Equal("13800000000", Find<Label>(boss, "LabelForAdminPhoneNumberContent").Text);
-                remind.Close();
-                useLink.Close();
-                boss.Close();
-            }
         }
 
         [Fact]

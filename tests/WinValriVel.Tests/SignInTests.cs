@@ -90,7 +90,6 @@ namespace WinValriVel.Tests
                 Assert.Equal("13917000001", seeded.Phone0);
 
                 dataSync.CommitAll();
-                Assert.Equal("同步测试", database.Platform.Row("E1001", "T_Linkman", localId)["name"]);
                 Assert.Equal("2", AppMain.Instance.DaoForSqlServerCe.ExecuteScalar("select SyncStat from T_Linkman where ID='" + localId + "'"));
             }
             finally

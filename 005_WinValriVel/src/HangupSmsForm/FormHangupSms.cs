@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using WinValriVel.Core.Config;
+using WinValriVel.Core.Helper;
 using WinValriVel.Core.Service;
 
 namespace WinValriVel.HangupSmsForm
@@ -46,19 +47,21 @@ namespace WinValriVel.HangupSmsForm
                 MessageBox.Show("请求挂机短信功能失败！", "提示");
                 return;
             }
+            // Mono的WebBrowser没有浏览器内核，不会去请求页面：在本线程取回页面内容，出错时与其他请求一样记入日志
+            string page = null;
+            if (Type.GetType("Mono.Runtime") != null && !HttpHelper.SendHttpRequest(url, new System.Collections.Specialized.NameValueCollection { { "AccessKey", accessKey }, { "PageNo", "1" } }, 20000, null, out page))
+                page = null;
             //将数据反馈到UI
-            // The WebBrowser must be touched on the UI thread, so navigation is posted there.
-            MethodInvoker method = () =>
-            {
-                webBrowserHangupSms.Navigate(url + "?AccessKey=" + accessKey + "&PageNo=1");
-                // Mono的WebBrowser没有浏览器内核，不会去请求页面，由程序取回页面内容
-                if (Type.GetType("Mono.Runtime") != null)
-                    webBrowserHangupSms.DocumentText = new System.Net.WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(url + "?AccessKey=" + accessKey + "&PageNo=1");
-            };
             if (this.InvokeRequired)
+            {
+                // The WebBrowser must be touched on the UI thread, so navigation is posted there.
+                MethodInvoker method = () =>
+                {
+                    webBrowserHangupSms.Navigate(url + "?AccessKey=" + accessKey + "&PageNo=1");
+                    if (page != null) webBrowserHangupSms.DocumentText = page;
+                };
                 BeginInvoke(method);
-            else
-                method();
+            }
         }
     }
 }

@@ -242,7 +242,7 @@ namespace WinValriVel.Core.Consume
             List<LinkMan> infoList = new List<LinkMan>();
 
             DataTable dt = new DataTable();
-            string sql = "select T_Linkman.ID, T_Linkman.Name,T_Linkman.Points,T_Phone.Phone_Number,T_Phone.Phone_Type from T_Linkman left join T_Phone on T_Phone.Linkman_ID = T_Linkman.ID  where T_Linkman.Points>0 and T_Linkman.Is_Deleted=0 order by T_Linkman.Name asc";
+            string sql = "select T_Linkman.ID, T_Linkman.Name,T_Linkman.Points,T_Phone.Phone_Number,T_Phone.Phone_Type as Phone_Number from T_Linkman left join T_Phone on T_Phone.Linkman_ID = T_Linkman.ID  where T_Linkman.Points>0 and T_Linkman.Is_Deleted=0 order by T_Linkman.Name asc";
             dt = AppMain.Instance.DaoForSqlServerCe.ExecuteSqlQuery(sql);
 
             if (dt != null && dt.Rows.Count > 0)
@@ -257,13 +257,9 @@ namespace WinValriVel.Core.Consume
                         continue;
                     }
 
-                    strId = strCurrentId;
                     LinkMan li = new LinkMan();
-                    li.Id = strCurrentId;
                     li.Name = dtRow["Name"].ToString();
-                    li.Points = (int)dtRow["Points"];
-                    infoList.Add(li);
-                    int phoneType = dtRow["Phone_Type"] is int ? (int)dtRow["Phone_Type"] : -1;
+                    int phoneType = (int)dtRow["Phone_Type"];
                     switch (phoneType)
                     {
                         case 0:

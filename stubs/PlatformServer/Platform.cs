@@ -23,8 +23,7 @@ namespace PlatformServer
         // Versions go on from the clock, so a client that synced with an earlier run still gets new rows.
         private int m_Version = (int)((DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         private readonly List<Dictionary<string, object>> m_Sms = new List<Dictionary<string, object>>();
-        // short id → published promotion page.
-        // Call_ID → outcome of a finished incoming call whose T_BoundLog row the client has not uploaded yet.
+        // Call_ID → outcome of a finished incoming call, applied to every upload of its T_BoundLog row.
         private readonly Dictionary<string, Dictionary<string, object>> m_PendingCalls = new Dictionary<string, Dictionary<string, object>>();
 
         public Platform(string seedPath)
@@ -145,7 +144,7 @@ namespace PlatformServer
                 && m_PendingCalls.TryGetValue(Convert.ToString(stored["Call_ID"]), out outcome))
             {
                 // The uploader keeps the version returned here; the outcome gets a later one, so it is downloaded.
-                m_PendingCalls.Remove(Convert.ToString(stored["Call_ID"]));
+                // A later upload of the same call (the client's stale copy) keeps the outcome too.
                 Apply(stored, outcome);
             }
             return version;
@@ -160,18 +159,18 @@ namespace PlatformServer
 
         /// <summary>
         /// Writes a finished call into the call log: onto the row the client uploaded for it, or, for
-        /// an outbound call, as a new row. An incoming call not yet uploaded waits for its row.
+        /// an outbound call, as a new row. An incoming call's outcome is kept for the row's later uploads.
         /// </summary>
         public void RecordCall(string entId, Dictionary<string, object> record, bool outbound)
         {
             string callId = (string)record["Call_ID"];
             Dictionary<string, object> row = Table(entId, "T_BoundLog").Values.FirstOrDefault(r => r.ContainsKey("Call_ID") && Convert.ToString(r["Call_ID"]) == callId);
+            if (!outbound)
+                m_PendingCalls[callId] = record;
             if (row != null)
                 Apply(row, record);
             else if (outbound)
                 StoreRow(entId, "T_BoundLog", new Dictionary<string, object>(record) { { "ID", Guid.NewGuid().ToString("N").ToUpper() } });
-            else
-                m_PendingCalls[callId] = record;
         }
 
         /// <summary>

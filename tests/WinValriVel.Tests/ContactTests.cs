@@ -96,6 +96,8 @@ namespace WinValriVel.Tests
                 DataGridView grid = Find<DataGridView>(list, "dataGridViewContact");
                 int before = grid.Rows.Count;
 
+                // 首页的新建联系人不调用LoadLinkmanInfo：分组已列出
+                Assert.Contains("供应商", Find<CheckedListBox>(edit, "checkedListBoxGroups").Items.Cast<object>().Select(i => i.ToString()));
                 LinkMan changed = null;
                 edit.LinkManChange += (sender, linkMan) => changed = linkMan;
                 edit.LoadLinkmanInfo(null, group.GroupId);

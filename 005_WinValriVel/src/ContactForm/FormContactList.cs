@@ -24,7 +24,7 @@ namespace WinValriVel.ContactForm
             this.listBoxGroups.DisplayMember = "GroupName";
             this.dataGridViewContact.CellFormatting += new DataGridViewCellFormattingEventHandler(dataGridViewContact_CellFormatting);
             LinkManAccessManager.EventRefreshLinkmanData += new EventHandler(LinkManAccessManager_EventRefreshLinkmanData);
-            this.FormClosed += delegate { LinkManAccessManager.EventRefreshLinkmanData -= LinkManAccessManager_EventRefreshLinkmanData; };
+            this.Disposed += delegate { LinkManAccessManager.EventRefreshLinkmanData -= LinkManAccessManager_EventRefreshLinkmanData; };
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace WinValriVel.PromotionForm
             this.dataGridViewPromotion.SelectionChanged += new EventHandler(dataGridViewPromotion_SelectionChanged);
             this.dateTimePickerEnd.Value = DateTime.Today.AddDays(30);
             PromotionSQLHandler.PromotionUpdated += new EventHandler(PromotionSQLHandler_PromotionUpdated);
-            this.FormClosed += delegate { PromotionSQLHandler.PromotionUpdated -= PromotionSQLHandler_PromotionUpdated; };
+            this.Disposed += delegate { PromotionSQLHandler.PromotionUpdated -= PromotionSQLHandler_PromotionUpdated; };
         }
 
         /// <summary>

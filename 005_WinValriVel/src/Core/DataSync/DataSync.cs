@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Text;
 using System.Threading;
 using System.Collections.Generic;
-using System.Windows.Forms;
 
 using ElraTra.Common.JSON;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Runtime.CompilerServices;
 using WinValriVel.Core.ServerRequest;
-using System.Windows.Forms;
 using WinValriVel.Core.ServerRequest.Results;
 using ValriVelCore;
 

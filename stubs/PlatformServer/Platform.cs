@@ -24,7 +24,7 @@ namespace PlatformServer
         private int m_Version = (int)((DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         private readonly List<Dictionary<string, object>> m_Sms = new List<Dictionary<string, object>>();
         // Call_ID → outcome of a finished incoming call, applied to every upload of its T_BoundLog row.
-        private readonly Dictionary<string, Dictionary<string, object>> m_PendingCalls = new Dictionary<string, Dictionary<string, object>>();
+        private readonly Dictionary<string, Dictionary<string, object>> m_CallOutcomes = new Dictionary<string, Dictionary<string, object>>();
 
         public Platform(string seedPath)
         {
@@ -141,7 +141,7 @@ namespace PlatformServer
             Table(entId, table)[id] = stored;
             Dictionary<string, object> outcome;
             if (table.Equals("T_BoundLog", StringComparison.OrdinalIgnoreCase) && stored.ContainsKey("Call_ID")
-                && m_PendingCalls.TryGetValue(Convert.ToString(stored["Call_ID"]), out outcome))
+                && m_CallOutcomes.TryGetValue(Convert.ToString(stored["Call_ID"]), out outcome))
             {
                 // The uploader keeps the version returned here; the outcome gets a later one, so it is downloaded.
                 // A later upload of the same call (the client's stale copy) keeps the outcome too.
@@ -166,7 +166,7 @@ namespace PlatformServer
             string callId = (string)record["Call_ID"];
             Dictionary<string, object> row = Table(entId, "T_BoundLog").Values.FirstOrDefault(r => r.ContainsKey("Call_ID") && Convert.ToString(r["Call_ID"]) == callId);
             if (!outbound)
-                m_PendingCalls[callId] = record;
+                m_CallOutcomes[callId] = record;
             if (row != null)
                 Apply(row, record);
             else if (outbound)

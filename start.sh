@@ -6,8 +6,7 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 export FONTCONFIG_FILE="$PWD/fonts.conf"
 mono stubs/PlatformServer/bin/Debug/net48/PlatformServer.exe --http-port 8080 > platform.log 2>&1 &
-server=$!
-trap 'kill $server 2>/dev/null' EXIT
+trap 'pkill -f PlatformServer.exe' EXIT
 sleep 1
 cd 005_WinValriVel/bin/Debug/net48
 if [ -n "${DISPLAY:-}" ]; then

@@ -68,6 +68,17 @@ namespace WinValriVel.Tests
 
             Assert.True(AppMain.Instance.Relogin(null));
             Assert.Equal("00", ServerRequest.DoHeartBeat(heartBeatUrl));
+
+            // a UDB session has no phone and password of its own: no other account signs in
+            LoginInfo udbLoginInfo = AppMain.Instance.LoginInfo;
+            udbLoginInfo.IsUDBLogin = true;
+            HttpHelper.CookieString = "JSESSIONID=lost";
+            List<string> status = new List<string>();
+            Assert.False(AppMain.Instance.Relogin(info => status.Add(info)));
+            Assert.Single(status);
+            Assert.Same(udbLoginInfo, AppMain.Instance.LoginInfo);
+            Assert.Equal("11", ServerRequest.DoHeartBeat(heartBeatUrl));
+            HttpHelper.CookieString = string.Empty;
         }
 
         [Fact]

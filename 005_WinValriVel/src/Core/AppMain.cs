@@ -137,6 +137,13 @@ namespace WinValriVel.Core
         /// </summary>
         public bool Relogin(ShowInfoEventHandler loginStatusChanged)
         {
+            // UDB登录没有手机号码和密码可用来重新登录
+            if (LoginInfo != null && LoginInfo.IsUDBLogin)
+            {
+                if (loginStatusChanged != null)
+                    loginStatusChanged("UDB登录不能自动重新登录，请重新启动程序后登录");
+                return false;
+            }
             LoginService loginService = new LoginService();
             loginService.PackagedLoginPortalStr = AppConfig.GetConfig("PackLoginPortalList");
             if (loginStatusChanged != null)

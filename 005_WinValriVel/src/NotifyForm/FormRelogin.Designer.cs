@@ -60,7 +60,7 @@ namespace WinValriVel.NotifyForm
             this.lblInfo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(102)))), ((int)(((byte)(153)))));
             this.lblInfo.Location = new System.Drawing.Point(47, 51);
             this.lblInfo.Name = "lblInfo";
-            this.lblInfo.Size = new System.Drawing.Size(322, 33);
+            this.lblInfo.Size = new System.Drawing.Size(322, 50);
             this.lblInfo.TabIndex = 25;
             this.lblInfo.Text = "您的会话已经过期或者您已在其他地方登录,您可以选择 '重新登录' 继续使用,否则程序将于后自动关闭";
             // 

@@ -26,6 +26,9 @@ namespace WinValriVel.NotifyForm
 
         //已显示时长(毫秒)
         private int curTimeLength = 0;
+
+        //重新登录失败的原因，显示在倒计时内容之上
+        private string reloginFailure = string.Empty;
         #endregion
 
         #region 公共方法
@@ -64,6 +67,7 @@ namespace WinValriVel.NotifyForm
         {
             // Reset so every Start counts down the full minute again.
             curTimeLength = 0;
+            reloginFailure = string.Empty;
             // TimeSpan counts 100 ns ticks, so milliseconds × 10000 gives ticks: 60000 ms becomes
             // 600,000,000 ticks, i.e. 60 s. The product is int, so ShowTimeLength above about
             // 214748 ms would overflow.
@@ -191,7 +195,7 @@ namespace WinValriVel.NotifyForm
                     showContent = DefaultContentForForceLogout.Replace("@#TIME#@", FormatTimespan(ts));
                 }
 
-                this.lblInfo.Text = showContent;
+                this.lblInfo.Text = reloginFailure + showContent;
                 this.ProgressBarClose.Value = curTimeLength;
                 timerRefreshContent.Interval = 600;
             }
@@ -214,7 +218,7 @@ namespace WinValriVel.NotifyForm
         }
 
         /// <summary>
-        /// 用登录的账号重新登录：成功时停止倒计时并隐藏，失败时显示服务器的提示，倒计时继续
+        /// 用登录的账号重新登录：成功时停止倒计时并隐藏，失败时在窗口内显示原因，倒计时继续
         /// </summary>
         private void btnRelogin_Click(object sender, EventArgs e)
         {
@@ -233,7 +237,7 @@ namespace WinValriVel.NotifyForm
                         this.Hide();
                     }
                     else
-                        MessageBox.Show(this, message, "重新登录");
+                        reloginFailure = message + Environment.NewLine;
                 }));
             });
         }

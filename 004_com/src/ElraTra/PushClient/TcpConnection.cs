@@ -209,7 +209,10 @@ namespace ElraTra.PushClient
                 // The timeout applies to each read call, not to the whole message. With three
                 // partial reads, the total wait can reach three times timeOut.
                 if(!ia.AsyncWaitHandle.WaitOne(timeOut,false))
+                {
+                    Close();
                     throw new Exception("等待信息超时");
+                }
 
                 int count = nStream.EndRead(ia);
                 if (count <= 0)

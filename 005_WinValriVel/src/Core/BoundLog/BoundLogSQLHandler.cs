@@ -135,7 +135,7 @@ namespace WinValriVel.Core.BoundLog
             + "T_BoundLog.Creator_Agent_Tel, T_BoundLog.Create_Time, T_BoundLog.Modify_Time, T_BoundLog.Version, T_BoundLog.Is_Deleted"
             + "\r\n                                       FROM T_BoundLog"
             + "\r\n                                       LEFT JOIN T_BoundInfo ON T_BoundInfo.Call_ID = T_BoundLog.Call_ID LEFT JOIN T_Linkman ON T_Linkman.ID = T_BoundInfo.Linkman_ID and T_Linkman.Is_Deleted = 0"
-            + "\r\n                                       WHERE T_BoundLog.Is_Deleted = 0 and T_BoundLog.ID = @Call_ID"
+            + "\r\n                                       WHERE T_BoundLog.Is_Deleted = 0 and T_BoundLog.Call_ID = @Call_ID"
             + "\r\n                                       ORDER BY T_BoundLog.Start_Time DESC";
         public const string GetBoundLogByID =
               "SELECT T_Linkman.ID AS Linkman_ID, T_Linkman.Name, T_BoundInfo.Is_Read, "

@@ -38,7 +38,11 @@ namespace WinValriVel.Core.Config
             try {
                 Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                 AppSettingsSection appSection = config.AppSettings;
-                appSection.Settings.Add(key, value);
+                if (appSection.Settings[key] != null) {
+                    appSection.Settings[key].Value = value;
+                } else {
+                    appSection.Settings.Add(key, value);
+                }
                 // Modified mode writes only the settings changed in this session.
                 config.Save(ConfigurationSaveMode.Modified);
             } catch (Exception ex) {

@@ -242,7 +242,7 @@ namespace WinValriVel.Core.Consume
             List<LinkMan> infoList = new List<LinkMan>();
 
             DataTable dt = new DataTable();
-            string sql = "select T_Linkman.ID, T_Linkman.Name,T_Linkman.Points,T_Phone.Phone_Number,T_Phone.Phone_Type as Phone_Number from T_Linkman left join T_Phone on T_Phone.Linkman_ID = T_Linkman.ID  where T_Linkman.Points>0 and T_Linkman.Is_Deleted=0 order by T_Linkman.Name asc";
+            string sql = "select T_Linkman.ID, T_Linkman.Name,T_Linkman.Points,T_Phone.Phone_Number,T_Phone.Phone_Type as Phone_Type from T_Linkman left join T_Phone on T_Phone.Linkman_ID = T_Linkman.ID  where T_Linkman.Points>0 and T_Linkman.Is_Deleted=0 order by T_Linkman.Name asc";
             dt = AppMain.Instance.DaoForSqlServerCe.ExecuteSqlQuery(sql);
 
             if (dt != null && dt.Rows.Count > 0)
@@ -259,7 +259,7 @@ namespace WinValriVel.Core.Consume
 
                     LinkMan li = new LinkMan();
                     li.Name = dtRow["Name"].ToString();
-                    int phoneType = (int)dtRow["Phone_Type"];
+                    int phoneType = dtRow.IsNull("Phone_Type") ? -1 : (int)dtRow["Phone_Type"];
                     switch (phoneType)
                     {
                         case 0:
@@ -283,6 +283,8 @@ namespace WinValriVel.Core.Consume
                         default:
                             break;
                     }
+
+                    infoList.Add(li);
                 }
 
                 return infoList;
@@ -504,6 +506,11 @@ namespace WinValriVel.Core.Consume
                                           "values('" + EscapeSqlValue(consumeRecordID) + "','" + EscapeSqlValue(linkman_ID) + "','" + EscapeSqlValue(linkmanName) + "', '" + EscapeSqlValue(call_ID) + "','" + EscapeSqlValue(consume_Time) + "','" + EscapeSqlValue(phone_Number) + "','" + EscapeSqlValue(total_Amount) + "','" + EscapeSqlValue(totalPayable) + "'," + "'" + EscapeSqlValue(total_Amount) + "','" + EscapeSqlValue(total_ProductCount) + "','" + EscapeSqlValue(points) + "','" + EscapeSqlValue(note) + "','0'" + ",'0','0')";
 
             bool isSuccess = AppMain.Instance.DaoForSqlServerCe.ExecuteSql(sql1) > 0;
+
+            if (!isSuccess)
+            {
+                return false;
+            }
 
             LinkManAccessManager.UpdateLinkmanPoints(linkman_ID, points);
 

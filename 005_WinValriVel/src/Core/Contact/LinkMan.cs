@@ -187,7 +187,7 @@ namespace WinValriVel.Core.Contact
             // record.
             try
             {
-                Boolean result = true;
+                Boolean result = obj is LinkMan;
                 // Clearing must come first because the record is filled with Add. A key left from
                 // an earlier call would throw on the next difference, and the catch would turn
                 // that into false.

@@ -1844,10 +1844,9 @@ namespace WinValriVel.Core.Contact
                     new SqlCeParameter("@ModifyTime",DateTime.Now),
                     new SqlCeParameter("@PhoneID",phoneID)
                 };
-                // A cleared slot keeps its row with Phone_Number null and Is_Deleted 0. That null
-                // reads back as an empty string, so refilling the slot later goes down the insert
-                // branch and adds a second row of the same type.
-                sql = "UPDATE T_Phone SET Is_Deleted=0, SyncStat=0, Phone_Number = null ,Modify_Time = @ModifyTime WHERE ID = @PhoneID";
+                // A cleared slot marks its row deleted, with Phone_Number null and Is_Deleted 1.
+                // Refilling the slot later goes down the insert branch and adds a new row.
+                sql = "UPDATE T_Phone SET Is_Deleted=1, SyncStat=0, Phone_Number = null ,Modify_Time = @ModifyTime WHERE ID = @PhoneID";
             }
             else if (!oldPhone.Equals(newPhone))
             {

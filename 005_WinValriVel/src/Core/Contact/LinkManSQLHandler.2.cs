@@ -163,7 +163,7 @@ namespace WinValriVel.Core.Contact
                                 T_Linkman.Email, T_Linkman.QQ, T_Linkman.MSN, T_Linkman.Fax  
                 FROM T_Linkman
 		        WHERE T_Linkman.ID NOT IN
-                    (SELECT Linkman_ID FROM T_Label_Relation  WHERE  Is_Deleted = 0) and T_Linkman.Is_Deleted = 0  
+                    (SELECT Linkman_ID FROM T_Label_Relation  WHERE  Linkman_ID is not null and Is_Deleted = 0) and T_Linkman.Is_Deleted = 0  
                 ORDER BY  " + SafeColumnName(strColumnName) + " " + SafeOrderType(order) + "";
         }
 
@@ -963,7 +963,7 @@ namespace WinValriVel.Core.Contact
         {
             get
             {
-                return @"UPDATE T_BoundInfo SET Linkman_ID = '@linkManID',Linkman_Name = '@LinkmanName', SyncStat=0 WHERE Call_ID = @callID";
+                return @"UPDATE T_BoundInfo SET Linkman_ID = '@linkManID',Linkman_Name = '@LinkmanName', SyncStat=0 WHERE Call_ID = '@callID'";
             }
         }
 
@@ -974,13 +974,13 @@ namespace WinValriVel.Core.Contact
         {
             get
             {
-                // The two statements must run in this order. The first flags every relation of
-                // every current member of the group, including relations to other groups. The
-                // second then finds the members through this group's relations that are now
-                // Is_Deleted=1 and flags those contacts. Phones are not touched.
+                // The two statements must run in this order. The first flags every contact that
+                // has a live relation to this group. The second then flags every relation of those
+                // same members, found through this group's still-live relations, including
+                // relations to other groups. Phones are not touched.
                 return new List<string>()
-                    {   "UPDATE T_Label_Relation SET Is_Deleted=1,SyncStat=0 WHERE Linkman_ID in(SELECT Linkman_ID FROM T_Label_Relation WHERE Label_ID = @Label_ID  AND Is_Deleted=0)",
-                        "UPDATE T_Linkman SET Is_Deleted=1,SyncStat=0 WHERE ID in(SELECT Linkman_ID FROM T_Label_Relation WHERE Label_ID = @Label_ID  AND Is_Deleted=1)" 
+                    {   "UPDATE T_Linkman SET Is_Deleted=1,SyncStat=0 WHERE ID in(SELECT Linkman_ID FROM T_Label_Relation WHERE Label_ID = @Label_ID  AND Is_Deleted=0)",
+                        "UPDATE T_Label_Relation SET Is_Deleted=1,SyncStat=0 WHERE Linkman_ID in(SELECT Linkman_ID FROM T_Label_Relation WHERE Label_ID = @Label_ID  AND Is_Deleted=0)" 
                     };
             }
         }

@@ -120,7 +120,7 @@ namespace WinValriVel.Core.Contact
                                 T_Linkman.Email, T_Linkman.QQ, T_Linkman.MSN, T_Linkman.Fax  
                 FROM T_Linkman
 		        WHERE T_Linkman.ID NOT IN
-                    (SELECT Linkman_ID FROM T_Label_Relation  WHERE  Is_Deleted = 0) and T_Linkman.Is_Deleted = 0  
+                    (SELECT Linkman_ID FROM T_Label_Relation  WHERE Linkman_ID is not null and Is_Deleted = 0) and T_Linkman.Is_Deleted = 0  
                 ORDER BY  " + CheckIdentifier(strColumnName) + " " + CheckSortOrder(order);
         }
 
@@ -978,7 +978,7 @@ namespace WinValriVel.Core.Contact
         {
             get
             {
-                return "UPDATE T_BoundInfo SET Linkman_ID = '@linkManID',Linkman_Name = '@LinkmanName', SyncStat=0 WHERE Call_ID = @callID";
+                return "UPDATE T_BoundInfo SET Linkman_ID = '@linkManID',Linkman_Name = '@LinkmanName', SyncStat=0 WHERE Call_ID = '@callID'";
             }
         }
 
@@ -990,15 +990,14 @@ namespace WinValriVel.Core.Contact
             get
             {
                 List<string> all = new List<string>();
-                // Order matters. The first statement marks every relation of each contact in the
-                // group as deleted, including links to other groups. The second statement then
-                // finds those contacts through relation rows of this label that are now
-                // Is_Deleted=1. Running them in the other order would select a different set of
-                // contacts.
+                // Order matters. The contact statement runs first and finds the contacts through
+                // live relation rows of this label. The relation statement then marks every
+                // relation of each of those contacts as deleted, including links to other groups.
+                // Running them in the other order would leave no live rows to find the contacts.
                 string sql = "UPDATE T_Label_Relation SET Is_Deleted=1,SyncStat=0 WHERE Linkman_ID in(SELECT Linkman_ID FROM T_Label_Relation WHERE Label_ID = @Label_ID  AND Is_Deleted=0)";
-                string sql1 = "UPDATE T_Linkman SET Is_Deleted=1,SyncStat=0 WHERE ID in(SELECT Linkman_ID FROM T_Label_Relation WHERE Label_ID = @Label_ID  AND Is_Deleted=1)";
-                all.Add(sql);
+                string sql1 = "UPDATE T_Linkman SET Is_Deleted=1,SyncStat=0 WHERE ID in(SELECT Linkman_ID FROM T_Label_Relation WHERE Label_ID = @Label_ID  AND Is_Deleted=0)";
                 all.Add(sql1);
+                all.Add(sql);
                 return all;
             }
         }

@@ -92,7 +92,8 @@ namespace WinValriVel.Core.DataSync
                 logger.Info("停止正在运行的数据同步");
                 // The aborted pass still runs its finally blocks, so busy flags are cleared.
                 dataSyncThread.Abort();
-                dataSyncThread = null;
+                dataSyncThread = new Thread(dataSyncThreadStart);
+                dataSyncThread.IsBackground = true;
             }
             else
             {
@@ -240,6 +241,10 @@ namespace WinValriVel.Core.DataSync
                         // table is left at SyncStat 1.
                         ResolveCommitData(commitDataTable, needUpdateDataTable, result.Version.ToString());
                     }
+                    else
+                    {
+                        break;
+                    }
                 }
             }
             catch
@@ -327,6 +332,14 @@ namespace WinValriVel.Core.DataSync
                         {
                             break;
                         }
+                        else
+                        {
+                            break;
+                        }
+                    }
+                    else
+                    {
+                        break;
                     }
                 }
                 if (returnVersion > 0)
@@ -687,7 +700,7 @@ namespace WinValriVel.Core.DataSync
             tmpStrBuilder.Append(tableName);
             // Every pending row (SyncStat 0) is moved to committing (1) here, not just the 200
             // read below. Rows left at 1 by an earlier pass stay at 1 and are read and sent again.
-            tmpStrBuilder.Append(" set SyncStat = '1' where SyncStat = '0' or SyncStat = null");
+            tmpStrBuilder.Append(" set SyncStat = '1' where SyncStat = '0' or SyncStat is null");
             sql = tmpStrBuilder.ToString();
             daoForSqlServerCe.ExecuteSql(sql);
 
@@ -781,7 +794,7 @@ namespace WinValriVel.Core.DataSync
             }
             else if (tableName.Equals(SQL.TableName.Promotion2_Sms))
             {
-                sql = "CreatorID,CreatorAgentTel,CreateTime,ModifyTime,Version,Promotion_ID,Smsoutbox_ID,Count,IsDeleted" +
+                sql = "ID,CreatorID,CreatorAgentTel,CreateTime,ModifyTime,Version,Promotion_ID,Smsoutbox_ID,Count,IsDeleted" +
                     " from t_promotion2_sms where SyncStat = '1'";
             }
             else if (tableName.Equals(SQL.TableName.Promotion2_HangUp))
@@ -888,7 +901,7 @@ namespace WinValriVel.Core.DataSync
                     sql = "SElECT ID, Title, Description, PageUrl, PromotionTime,CreatedTime, IsDeleted, Version,  PhoneNumber,CreatorID,LastUseTime,PromotionType,PromotionDesc,PromotionStatus,PageData,ErrorMsg,Content from T_Promotion2 WHERE 1=0";
                     break;
                 case SQL.TableName.Promotion2_Sms:
-                    sql = "SELECT CreatorID,CreatorAgentTel,CreateTime,ModifyTime,Version,Promotion_ID,Smsoutbox_ID,Count,IsDeleted FROM T_Promotion2_Sms WHERE 1=0";
+                    sql = "SELECT ID,CreatorID,CreatorAgentTel,CreateTime,ModifyTime,Version,Promotion_ID,Smsoutbox_ID,Count,IsDeleted FROM T_Promotion2_Sms WHERE 1=0";
                     break;
                 case SQL.TableName.Promotion2_HangUp:
                     sql = "SELECT ID,CreatorID,CreatorAgentTel,CreateTime,ModifyTime,Version,IsDeleted,Promotion_ID,HangUp_ID FROM T_Promotion2_HangUp WHERE 1=0";

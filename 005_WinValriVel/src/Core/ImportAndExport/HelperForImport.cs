@@ -191,6 +191,7 @@ namespace WinValriVel.Core.ImportAndExport
             {
                 if (String.Compare(strTable, "T_Linkman", true) == 0)
                 {
+                    srcGroupName = string.Empty;
                     if (dataRow.Table.Columns.Contains("分组"))
                     {
                         srcGroupName = ("" + dataRow["分组"]).Replace("'", string.Empty);
@@ -306,7 +307,7 @@ namespace WinValriVel.Core.ImportAndExport
                             )
                             {
                                 string strTemp = string.Empty;
-                                strTemp = dataRow[sourceFieldIndex] as string;
+                                strTemp = Convert.ToString(dataRow[sourceFieldIndex]);
                                 if (!String.IsNullOrEmpty(strTemp))
                                 {
                                     strTemp = StripQuotes(strTemp.Trim());
@@ -628,9 +629,12 @@ namespace WinValriVel.Core.ImportAndExport
             if (!bExistInPhone || bExistInPhone && ControllerForImport.Instance.ConflictProcessPolicy == EnumConflictProcessPolicy.PrimarySource)
             {
                 mkupResult = MakeupSQL(MapManager.Instance.DicItemPhoneConfirm, dataRow, "T_Phone", linkmanID, bExistInPhone, out strExecQueryTemp,out mkupFail);
-                if (mkupResult && strExecQueryTemp != null && strExecQueryTemp.Count > 0)
+                if (mkupResult)
                 {
-                    dicExecQuery.Add("T_Phone", strExecQueryTemp);
+                    if (strExecQueryTemp != null && strExecQueryTemp.Count > 0)
+                    {
+                        dicExecQuery.Add("T_Phone", strExecQueryTemp);
+                    }
                 }
                 else
                 {
@@ -752,7 +756,7 @@ namespace WinValriVel.Core.ImportAndExport
                 PHONE = NAME = ID = string.Empty;
                 try
                 {
-                    ID=(string)dataRow[MapManager.Instance.DicItemContactConfirm["ID"].ItemTarget.TargetFieldIndex];
+                    ID=Convert.ToString(dataRow[MapManager.Instance.DicItemContactConfirm["ID"].ItemSource.SourceFieldIndex]);
                     if (string.IsNullOrEmpty(ID))
                     {
                         ID = HelperForID.CreateUniqKey();

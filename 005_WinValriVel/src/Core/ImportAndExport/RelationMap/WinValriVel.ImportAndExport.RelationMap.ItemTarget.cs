@@ -142,7 +142,7 @@ namespace WinValriVel.Core.ImportAndExport.RelationMap
 
         public override int GetHashCode()
         {
-            return this.TargetFieldName.GetHashCode();
+            return System.StringComparer.CurrentCultureIgnoreCase.GetHashCode(this.TargetFieldName);
         }
     }
 }

@@ -641,16 +641,17 @@ namespace WinValriVel.Core.ImportAndExport
                     Command.CommandText = commandText;
                     Command.CommandTimeout = m_Timeout;
 
-                    DataReader = Command.ExecuteReader();
+                    SqlCeDataReader reader = Command.ExecuteReader();
+                    DataReader = reader;
 
                     string contactID = string.Empty;
                     // Empty IDs are skipped. DoEvents keeps the window responsive during long
                     // reads while the lock is held. Monitor locks are re-entrant, so code run from
                     // DoEvents on this thread can enter other locked methods of this instance
                     // while the reader is still open.
-                    while (DataReader.Read())
+                    while (reader.Read())
                     {
-                        contactID = DataReader.GetString(0);
+                        contactID = reader.GetString(0);
                         if (!string.IsNullOrEmpty(contactID))
                         {
                             contactIDList.Add(contactID);
@@ -958,12 +959,12 @@ namespace WinValriVel.Core.ImportAndExport
 
                     if (columnNameList.IndexOf("EMAIL3") >= 0)
                     {
-                        commandText += " EMAIL3,  ";
+                        commandText += " EMAIL3, ";
                     }
 
                     if (columnNameList.IndexOf("WWW") >= 0)
                     {
-                        commandText += " WWW,  ";
+                        commandText += " WWW, ";
                     }
 
                     if (columnNameList.IndexOf(DEFAULTFORIMPORTANDEXPORT.FIELD_IM) >= 0)
@@ -1585,11 +1586,10 @@ namespace WinValriVel.Core.ImportAndExport
                     return enumResult;
                 }
 
-                // The transaction is begun on the shared Instance's connection, but the commands
-                // below are bound to this object's Connection. ADO.NET requires a command's
-                // transaction to belong to its own connection, so the two only line up when this
-                // method is called on Instance itself.
-                SqlCeTransaction transaction = Instance.Connection.BeginTransaction();
+                // The transaction is begun on this object's Connection, the same connection the
+                // commands below are bound to. ADO.NET requires a command's transaction to belong
+                // to its own connection.
+                SqlCeTransaction transaction = Connection.BeginTransaction();
                 int iResult = 0;
                 List<string> listSQL = new List<string>();
                 bool success = false;

@@ -597,8 +597,8 @@ namespace WinValriVel.Core.Login
             if (IsAuthFaild(result))
             {
                 // 从已选择的环境获取门户服务器地址
-                getPortalUrl = getPortalUrl + ServerUrls.GetPortal;
-                GetPortalResult getPortalResult = ServerRequest.ServerRequest.GetPortal(getPortalUrl, phonenumber);
+                string portalUrl = getPortalUrl + ServerUrls.GetPortal;
+                GetPortalResult getPortalResult = ServerRequest.ServerRequest.GetPortal(portalUrl, phonenumber);
 
                 if (getPortalResult != null && getPortalResult.ReturnCode.Equals("00"))
                 {
@@ -612,9 +612,9 @@ namespace WinValriVel.Core.Login
             }
             if (IsAuthFaild(result))
             {
-                getPortalListUrl = getPortalListUrl + ServerUrls.GetPortalList;
+                string portalListUrl = getPortalListUrl + ServerUrls.GetPortalList;
 
-                GetPortalResult getPortalResult = ServerRequest.ServerRequest.GetPortalList(getPortalListUrl);
+                GetPortalResult getPortalResult = ServerRequest.ServerRequest.GetPortalList(portalListUrl);
 
                 if (getPortalResult != null && getPortalResult.ReturnCode.Equals("00"))
                 {

@@ -135,12 +135,11 @@ namespace WinValriVel.Core.Phone
             callInfo.CallDirection = callDirection;
 
             string boundLogID = string.Empty;
-            // If a record already exists for this callId, its id is kept in LinkmanID and used
-            // below for a lookup by id. SaveBoundLog false marks that this client did not create
-            // the record.
+            // If a record already exists for this callId, its id is kept in Id. SaveBoundLog
+            // false marks that this client did not create the record.
             if (BoundLogService.CheckBoundLogIsExistByCallID(callId, out boundLogID))
             {
-                callInfo.LinkmanID = boundLogID;
+                callInfo.Id = boundLogID;
                 callInfo.SaveBoundLog = false;
             }
             else
@@ -157,8 +156,8 @@ namespace WinValriVel.Core.Phone
                     AppMain.Instance.LoginInfo.AgentTel, callInfo.CallType, callInfo.CallAnswered);
                 //保存呼叫信息
                 BoundLogAccessManager.AddBoundInfo(callInfo.CallId);
-                // Id is the record id returned above. It stays unset when the record already
-                // existed.
+                // Id is the record id returned above. When the record already existed, it holds
+                // that record's id.
                 callInfo.Id = id;
             }
 

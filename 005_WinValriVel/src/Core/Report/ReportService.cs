@@ -64,10 +64,10 @@ namespace WinValriVel.Core.Report
         private const string QueryInCallBoundReportSqlForTotal = "SELECT COUNT(Duration) AS 通话数, SUM(Duration) AS 总通话时长, SUM(Duration)/COUNT(Duration) AS 平均通话时长, MAX(Duration) AS 最大通话时长, MIN(Duration) AS 最小通话时长 FROM T_BoundLog WHERE Start_Time >= '@#DATETIMESTART#@' AND Start_Time <= '@#DATETIMEEND#@' And Call_Type='@#Call_Type#@'  And Is_Answered=@#Is_Answered#@";
         private const string QueryAllInCallBoundReportSqlForTotal = "SELECT COUNT(Duration) AS 通话数, SUM(Duration) AS 总通话时长, SUM(Duration)/COUNT(Duration) AS 平均通话时长, MAX(Duration) AS 最大通话时长, MIN(Duration) AS 最小通话时长 FROM T_BoundLog WHERE Start_Time >= '@#DATETIMESTART#@' AND Start_Time <= '@#DATETIMEEND#@' And Call_Type='@#Call_Type#@'";
         /// <summary>
-        /// The Out templates filter on Call_Type only.
+        /// The Out templates filter on both Call_Type and Is_Answered.
         /// </summary>
-        private const string QueryOutCallBoundReportSql = "SELECT CONVERT(NVARCHAR(@#DATETIMELENGTH#@), Start_Time, 102) AS 日期, COUNT(Duration) AS 通话数, SUM(Duration) AS 总通话时长,SUM(Duration)/COUNT(Duration) AS 平均通话时长, MAX(Duration) AS 最大通话时长, MIN(Duration) AS 最小通话时长 FROM T_BoundLog WHERE Start_Time >= '@#DATETIMESTART#@' AND Start_Time <= '@#DATETIMEEND#@' And Call_Type='@#Call_Type#@'  GROUP BY CONVERT(NVARCHAR(@#DATETIMELENGTH#@), Start_Time, 102)  ORDER BY 日期 ASC";
-        private const string QueryOutCallBoundReportSqlForTotal = "SELECT COUNT(Duration) AS 通话数, SUM(Duration) AS 总通话时长, SUM(Duration)/COUNT(Duration) AS 平均通话时长, MAX(Duration) AS 最大通话时长, MIN(Duration) AS 最小通话时长 FROM T_BoundLog WHERE Start_Time >= '@#DATETIMESTART#@' AND Start_Time <= '@#DATETIMEEND#@' And Call_Type='@#Call_Type#@'";
+        private const string QueryOutCallBoundReportSql = "SELECT CONVERT(NVARCHAR(@#DATETIMELENGTH#@), Start_Time, 102) AS 日期, COUNT(Duration) AS 通话数, SUM(Duration) AS 总通话时长,SUM(Duration)/COUNT(Duration) AS 平均通话时长, MAX(Duration) AS 最大通话时长, MIN(Duration) AS 最小通话时长 FROM T_BoundLog WHERE Start_Time >= '@#DATETIMESTART#@' AND Start_Time <= '@#DATETIMEEND#@' And Call_Type='@#Call_Type#@'  And Is_Answered=@#Is_Answered#@ GROUP BY CONVERT(NVARCHAR(@#DATETIMELENGTH#@), Start_Time, 102)  ORDER BY 日期 ASC";
+        private const string QueryOutCallBoundReportSqlForTotal = "SELECT COUNT(Duration) AS 通话数, SUM(Duration) AS 总通话时长, SUM(Duration)/COUNT(Duration) AS 平均通话时长, MAX(Duration) AS 最大通话时长, MIN(Duration) AS 最小通话时长 FROM T_BoundLog WHERE Start_Time >= '@#DATETIMESTART#@' AND Start_Time <= '@#DATETIMEEND#@' And Call_Type='@#Call_Type#@'  And Is_Answered=@#Is_Answered#@";
 
         /// <summary>
         /// This table is shared by every report kind. The last Get call whose detail query returned
@@ -539,8 +539,8 @@ namespace WinValriVel.Core.Report
             sqlStr = sqlStr.Replace("@#DATETIMESTART#@", dateTimeForStart.ToString("yyyy-MM-dd HH:mm:ss"));
             sqlStr = sqlStr.Replace("@#DATETIMEEND#@", dateTimeForEnd.ToString("yyyy-MM-dd HH:mm:ss"));
             // Inbound kinds use Call_Type 0 and outbound kinds use 1. Is_Answered is 1 for
-            // answered calls and 0 for unanswered ones. Only the In template has an Is_Answered
-            // placeholder, so only these two kinds fill it.
+            // answered calls and 0 for unanswered ones. The In and Out templates have an
+            // Is_Answered placeholder, which the answered and unanswered kinds fill.
             if (boundType == EnumBoundType.InBoundAnswer)
             {
                 sqlStr = sqlStr.Replace("@#Call_Type#@", "0");
@@ -554,6 +554,7 @@ namespace WinValriVel.Core.Report
             else if (boundType == EnumBoundType.OutBoundAnswer || boundType == EnumBoundType.OutBoundNoAnswer)
             {
                 sqlStr = sqlStr.Replace("@#Call_Type#@", "1");
+                sqlStr = sqlStr.Replace("@#Is_Answered#@", boundType == EnumBoundType.OutBoundAnswer ? "1" : "0");
             }
             else if (boundType == EnumBoundType.AllInBound)
             {
@@ -617,6 +618,7 @@ namespace WinValriVel.Core.Report
             else if (boundType == EnumBoundType.OutBoundAnswer || boundType == EnumBoundType.OutBoundNoAnswer)
             {
                 sqlStr = sqlStr.Replace("@#Call_Type#@", "1");
+                sqlStr = sqlStr.Replace("@#Is_Answered#@", boundType == EnumBoundType.OutBoundAnswer ? "1" : "0");
             }
             else if (boundType == EnumBoundType.AllInBound)
             {

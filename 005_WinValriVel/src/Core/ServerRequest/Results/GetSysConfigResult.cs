@@ -408,10 +408,10 @@ namespace WinValriVel.Core.ServerRequest.Results
                     return false;
                 }
 
-                outboundDisplayCallerSelectEnabled = JSONHelper.GetBoolean(outboundDisplayCallerJson, "outboundDisplayCaller");
+                outboundDisplayCallerSelectEnabled = JSONHelper.GetBoolean(outboundDisplayCallerJson, "selectEnabled");
                 if (outboundDisplayCallerJson.ContainsKey("listRange"))
                 {
-                    outboundDisplayCallerListRange = outboundDisplayCallerJson["listRange"] as JSONArray;
+                    OutboundDisplayCallerListRange = outboundDisplayCallerJson["listRange"] as JSONArray;
                 }
                 outboundDisplayCallerSortRule = JSONHelper.GetString(outboundDisplayCallerJson, "sortRule");
                 outboundDisplayCallerDefaultNo = JSONHelper.GetString(outboundDisplayCallerJson, "defaultNo");

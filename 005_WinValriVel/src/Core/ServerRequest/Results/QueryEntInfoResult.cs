@@ -291,7 +291,7 @@ namespace WinValriVel.Core.ServerRequest.Results
                             {
                                 bindingTelList.Add(str);
                             }
-                            agentTelList.Add(str);
+                            agentTelList.Add(k);
                             if (!bindingTelAndAgentTel.ContainsKey(str))
                             {
                                 bindingTelAndAgentTel.Add(str, k);

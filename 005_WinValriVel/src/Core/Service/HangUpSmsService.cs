@@ -574,7 +574,7 @@ namespace WinValriVel.Core.Service
             string HSStrategy = json.jsonStrFromDataTable(dt);
 
             string url = AppMain.Instance.LoginInfo.AuthResult.AppNodeUrl + ServerUrls.HangUpSmsBatchSaveHSStragory;
-            HangupSaveOneKeySetHSConfigResult result = ServerRequest.ServerRequest.BatchSaveHSStragory(url, HSStrategy, "true");
+            HangupSaveOneKeySetHSConfigResult result = ServerRequest.ServerRequest.BatchSaveHSStragory(url, HSStrategy, isOverride);
             return result;
         }
 

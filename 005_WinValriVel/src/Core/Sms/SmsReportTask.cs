@@ -128,6 +128,7 @@ namespace WinValriVel.Core.Sms
                 {
                     taskInterval = MaxInterval;
                 }
+                return;
             }
 
             GetSmsReport();
@@ -169,6 +170,7 @@ namespace WinValriVel.Core.Sms
                         int returnCode = Convert.ToInt32(smsStatus);
                         returnCode = SmsReportTask.GetSmsStatusReturnCode(returnCode);
                         SmsAccessManager.SetSmsStatus(msgID, resendSmsType, returnCode);
+                        OnSmsStatusReportArrived();
 
                         Thread.Sleep(0);
 

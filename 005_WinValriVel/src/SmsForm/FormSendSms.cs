@@ -197,8 +197,6 @@ namespace WinValriVel.SmsForm
                 }
                 scheduleTime = this.dateTimePickerSchedule.Value.ToString("yyyy-MM-dd HH:mm:ss");
             }
-            foreach (SendObject receiver in receivers)
-                receiver.Content = content;
 
             SmsSendController.Instance.IsSending = true;
             this.buttonWithGlassStyleSend.Enabled = false;

@@ -94,8 +94,8 @@ namespace WinValriVel.Core.Sms
             try
             {
                 // Personalised path, entered only when at least one of the four placeholders
-                // appears. Without one, content is never copied into the SendObjects, because the
-                // service call below receives only the list.
+                // appears. Without one, the same content is copied into every SendObject, because
+                // the service call below receives only the list.
                 if (content.Contains("$客户姓名$") || content.Contains("$客户性别$") || content.Contains("$客户号码$") || content.Contains("$发送日期$"))//个性化发送
                 {
                     // Keep the untouched template so that every recipient starts from the same
@@ -107,6 +107,7 @@ namespace WinValriVel.Core.Sms
                         // default LinkMan, so the field reads below do not throw and yield that
                         // object's defaults.
                         LinkMan linkman = LinkManAccessManager.GetLinkManInfoByID(sendObject.LinkManId);
+                        bool hasContact = linkman != null;
                         if (linkman == null)
                         {
                             linkman = new LinkMan();
@@ -145,7 +146,7 @@ namespace WinValriVel.Core.Sms
 
                         if (content.Contains("$客户号码$"))
                         {
-                            if (linkman == null)
+                            if (!hasContact)
                             {
                                 content = content.Replace("$客户号码$", sendObject.DestNumber);
                             }
@@ -181,6 +182,13 @@ namespace WinValriVel.Core.Sms
                         sendObject.Content = content;
 
                         content = contentBase;
+                    }
+                }
+                else
+                {
+                    foreach (SendObject sendObject in listSendObject)
+                    {
+                        sendObject.Content = content;
                     }
                 }
                 // The raised priority is not restored afterwards, so it stays on the calling

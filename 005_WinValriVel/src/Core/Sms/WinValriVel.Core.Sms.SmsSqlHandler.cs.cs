@@ -752,7 +752,7 @@ namespace WinValriVel.Core.Sms
                                   '0' AS Deled    
                         FROM      T_SmsOutbox ";
 
-            string subSql0 = string.Format(@"WHERE  (Is_Index=1 AND 
+            string subSql0 = string.Format(@"WHERE  ((Is_Index=1 AND 
                                                            Order_ID IN (SELECT DISTINCT Order_ID   
                                                                                 FROM  T_SmsOutbox
                                                                                       WHERE Is_Index=0 AND 
@@ -764,7 +764,7 @@ namespace WinValriVel.Core.Sms
                                                          OR 
                                                     (Is_Index=1 AND Is_Multi_Send=0 AND Visible=0 AND  
                                                         (Linkman_Name LIKE '%{0}%' OR Dest_Number LIKE '%{0}%' OR Content LIKE '%{0}%')
-                                                    )    ", searchValue);
+                                                    ))    ", searchValue);
 
             string subSql1 = string.Format(@"WHERE  (Is_Index=1 AND 
                                                               Order_ID IN (SELECT DISTINCT Order_ID  

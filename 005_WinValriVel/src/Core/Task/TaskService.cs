@@ -68,9 +68,10 @@ namespace WinValriVel.Core.Task
             }
             else if (taskInTime == TaskInTime.Today)
             {
-                // This is an equality test against today's midnight. Only tasks whose End_Time is
-                // stored exactly at today's 00:00:00 match.
-                conditionTime = "and T_Task.End_Time = '" + DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss") + "'";
+                // Half-open range from today's midnight up to, but not including, tomorrow's
+                // midnight. Tasks due at any hour today match.
+                conditionTime = "and T_Task.End_Time < '" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss")
+                    + "' AND T_Task.End_Time >= '" + DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss") + "'";
             }
             else if (taskInTime == TaskInTime.OutOfDate)
             {
@@ -205,7 +206,7 @@ namespace WinValriVel.Core.Task
         {
             string conditionTime = string.Empty;
             // These clauses start with "where" because the base query has none. Any other filter
-            // leaves conditionTime empty and counts every row in T_Task.
+            // leaves conditionTime empty and counts every non-deleted row in T_Task.
             if (taskInTime == TaskInTime.UnDone)
             {
                 conditionTime =string.Format("where T_Task.Is_Accomplished='0' and T_Task.End_Time >= CONVERT(datetime, '{0}', 112)",
@@ -223,7 +224,7 @@ namespace WinValriVel.Core.Task
                 conditionTime = string.Format("where T_Task.Is_Accomplished='0' and T_Task.End_Time < CONVERT(datetime, '{0}', 112)",
                     DateTime.Now.ToString("yyyyMMdd"));
             }
-            string strSQL = "SELECT COUNT(*) FROM T_Task " + conditionTime;
+            string strSQL = "SELECT COUNT(*) FROM T_Task " + (string.IsNullOrEmpty(conditionTime) ? "where " : conditionTime + " and ") + "T_Task.Is_Deleted='0'";
             string taskCount = AppMain.Instance.DaoForSqlServerCe.ExecuteScalar(strSQL);
             return taskCount;
         }

@@ -413,6 +413,8 @@ namespace WinValriVel
                 this.textBoxDepartment.Text = callInfo.Linkman.Department;
                 this.textBoxAddress.Text = callInfo.Linkman.CompanyAddress;
                 this.textBoxNote.Text = callInfo.Linkman.Note;
+                this.radioButtonMale.Checked = false;
+                this.radioButtonFemale.Checked = false;
                 if (this.currLinkman.Gender == Gender.Male)
                 {
                     this.radioButtonMale.Checked = true;

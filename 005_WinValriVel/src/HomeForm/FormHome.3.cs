@@ -187,6 +187,11 @@ namespace WinValriVel.HomeForm
         {
             try
             {
+                if (AppMain.Instance.loginUserRole == UserRole.SubUser)
+                {
+                    MessageBox.Show("操作子账号没有权限修改旺铺信息！", "提示信息");
+                    return;
+                }
                 if (this.formConfig == null || this.formConfig.IsDisposed)
                 {
                     // A FormConfig created here only refreshes shop info. One created from the

@@ -121,15 +121,15 @@ namespace WinValriVel.ImportAndExportForm
         {
             this.LabelPrompt.Text = e.Info;
             this.LabelNumberInfo.Text = "当前:"
-                + WinValriVel.Core.ImportAndExport.ControllerForImport.Instance.NumberCurrent.ToString()
+                + WinValriVel.Core.ImportAndExport.ControllerForExport.Instance.NumberCurrent.ToString()
                 + " / 总计:"
-                + WinValriVel.Core.ImportAndExport.ControllerForImport.Instance.NumberTotal.ToString();
+                + WinValriVel.Core.ImportAndExport.ControllerForExport.Instance.NumberTotal.ToString();
             // The fail label is enabled only when failures exist. Its previous text is left as is
             // otherwise.
-            if (WinValriVel.Core.ImportAndExport.ControllerForImport.Instance.NumberFail > 0)
+            if (WinValriVel.Core.ImportAndExport.ControllerForExport.Instance.NumberFail > 0)
             {
                 this.LabelFailNumberInfo.Text = "失败:"
-                    + WinValriVel.Core.ImportAndExport.ControllerForImport.Instance.NumberFail.ToString();
+                    + WinValriVel.Core.ImportAndExport.ControllerForExport.Instance.NumberFail.ToString();
                 this.LabelFailNumberInfo.Enabled = true;
             }
             else
@@ -643,6 +643,7 @@ namespace WinValriVel.ImportAndExportForm
             catch (Exception ex)
             {
                 Console.WriteLine("Exception = {0}", ex.Message);
+                MessageBox.Show("出现错误:" + ex.Message);
             }
         }
 

@@ -777,6 +777,10 @@ namespace WinValriVel.ImportAndExportForm
 
         private void ListBoxExWorkSheet_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (ListBoxExWorkSheet.SelectedIndex < 0)
+            {
+                return;
+            }
             ControllerForImport.Instance.SheetName = ListBoxExWorkSheet.Items[ListBoxExWorkSheet.SelectedIndex].Text;
         }
 

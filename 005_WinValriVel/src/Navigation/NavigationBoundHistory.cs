@@ -13,10 +13,11 @@ namespace WinValriVel.Navigation
     public partial class NavigationBoundHistory : UserControl
     {
         /// <summary>
-        /// Text of the clicked item; queryDataByCondition matches it against the labels to pick the
-        /// search type.
+        /// Text of the clicked item; it is copied to queryItemName, which queryDataByCondition
+        /// matches against the labels to pick the search type.
         /// </summary>
         private string curClickItemName = string.Empty;
+        private string queryItemName = string.Empty;
         private int selectedIndex = -1;
 
         private BoundLogEnum.BoundLogSearchType boundLogType;
@@ -86,10 +87,11 @@ namespace WinValriVel.Navigation
                 FormHelper.ShowForm(boundForm);
 
                 // RunWorkerAsync throws while the worker is busy, so a click during a running
-                // query does not start a second one.
+                // query does not start a second one; the completed handler starts it instead.
                 backgroundWorker_Bound.CancelAsync();
                 if (!backgroundWorker_Bound.IsBusy)
                 {
+                    queryItemName = curClickItemName;
                     backgroundWorker_Bound.RunWorkerAsync();
                 }
             }
@@ -103,7 +105,7 @@ namespace WinValriVel.Navigation
         private void queryDataByCondition()
         {
             listBoundLog = null;
-            switch (curClickItemName.Trim())
+            switch (queryItemName.Trim())
             {
                 case "所有通话":
                     boundLogType = BoundLogEnum.BoundLogSearchType.All;
@@ -145,6 +147,13 @@ namespace WinValriVel.Navigation
         /// </summary>
         private void backgroundWorker_Bound_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (queryItemName != curClickItemName)
+            {
+                queryItemName = curClickItemName;
+                backgroundWorker_Bound.RunWorkerAsync();
+                return;
+            }
+
             //关闭转圈
             boundForm.pictureBox_Loading.Enabled = false;
             boundForm.pictureBox_Loading.Visible = false;
@@ -152,7 +161,7 @@ namespace WinValriVel.Navigation
 
             if (!e.Cancelled)
             {
-                boundForm.ReceiveBoundLogData(listBoundLog, curClickItemName, boundLogType);
+                boundForm.ReceiveBoundLogData(listBoundLog, queryItemName, boundLogType);
             }
         }
         #endregion

@@ -24,7 +24,7 @@ namespace WinValriVel.Navigation
         List<Product> productList = new List<Product>();
         /// <summary>
         /// curSelectedItem and isQueryProduct decide both which query runs and which form receives
-        /// the result. They are read again when the worker completes, not captured when it starts.
+        /// the result. They are captured when the worker starts and compared again when it completes.
         /// </summary>
         int selectedIndex;
         string curSelectedItem;
@@ -98,7 +98,7 @@ namespace WinValriVel.Navigation
                         }
                         isQueryProduct = false;
                         // DoWork never checks CancellationPending, so this does not stop a running
-                        // query. While the worker is busy, no new query starts for this selection.
+                        // query. While the worker is busy, the query for this selection starts once it completes.
                         this.backgroundWorker_ConsumeRecord.CancelAsync();
                         if (!this.backgroundWorker_ConsumeRecord.IsBusy)
                         {
@@ -201,6 +201,7 @@ namespace WinValriVel.Navigation
 
         private void backgroundWorker_ConsumeRecord_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            e.Result = new Tuple<bool, string>(isQueryProduct, curSelectedItem);
             queryData();
         }
 
@@ -210,6 +211,11 @@ namespace WinValriVel.Navigation
         private void backgroundWorker_ConsumeRecord_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             this.backgroundWorker_ConsumeRecord.CancelAsync();
+            if (e.Error == null && !new Tuple<bool, string>(isQueryProduct, curSelectedItem).Equals(e.Result))
+            {
+                this.backgroundWorker_ConsumeRecord.RunWorkerAsync();
+                return;
+            }
             if (!isQueryProduct)
             {
                 switch (curSelectedItem)

@@ -198,13 +198,17 @@ namespace WinValriVel.Navigation
                 FormHelper.ShowForm(this.formContactList);
                 // A run starts only when the worker is idle. DoWork never reads
                 // CancellationPending, so a query that is already running finishes, and a
-                // selection made meanwhile does not start a run of its own.
+                // selection made meanwhile is queried once that run completes.
                 this.backgroundWorker_Contact.CancelAsync();
                 if (!this.backgroundWorker_Contact.IsBusy)
                 {
                     // true selects the category-name query in queryDataByCondition; false selects
                     // the query by linkmanGroup.GroupId.
                     this.backgroundWorker_Contact.RunWorkerAsync(true);
+                }
+                else
+                {
+                    this.pendingQuery = true;
                 }
             }
         }
@@ -236,6 +240,10 @@ namespace WinValriVel.Navigation
                 if (!this.backgroundWorker_Contact.IsBusy)
                 {
                     this.backgroundWorker_Contact.RunWorkerAsync(true);
+                }
+                else
+                {
+                    this.pendingQuery = true;
                 }
             }
         }
@@ -279,6 +287,10 @@ namespace WinValriVel.Navigation
                         // false routes queryDataByCondition to the custom-group branch, which
                         // reads linkmanGroup set just above.
                         this.backgroundWorker_Contact.RunWorkerAsync(false);
+                    }
+                    else
+                    {
+                        this.pendingQuery = false;
                     }
                 }
             }
@@ -691,6 +703,7 @@ namespace WinValriVel.Navigation
 
         private LinkmanQueryType queryType;
         private LinkManGroup linkmanGroup;
+        private bool? pendingQuery;
         #region 后台查询联系人
         private delegate void AsyncInvokeQueryDelegate(bool isDefaultGroup);
         private AsyncInvokeQueryDelegate asyncInvokeQueryDelegate;
@@ -712,6 +725,13 @@ namespace WinValriVel.Navigation
         }
         private void backgroundWorker_Contact_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (this.pendingQuery.HasValue)
+            {
+                bool isDefaultGroup = this.pendingQuery.Value;
+                this.pendingQuery = null;
+                this.backgroundWorker_Contact.RunWorkerAsync(isDefaultGroup);
+                return;
+            }
             // The loading indicator is hidden whether or not the run was cancelled.
             this.formContactList.pictureBox_Loading.Enabled = false;
             this.formContactList.pictureBox_Loading.Visible = false;

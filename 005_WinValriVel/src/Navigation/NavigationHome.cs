@@ -132,6 +132,10 @@ namespace WinValriVel.Navigation
 
         private void listBoxExBulletin_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (listBoxExBulletin.SelectedItem == null)
+            {
+                return;
+            }
             this.listBoxExHome.ClearSelected();
             this.listBoxExReport.ClearSelected();
             if (this.formBulletinManage == null || this.formBulletinManage.IsDisposed)

@@ -49,6 +49,8 @@ namespace WinValriVel.Navigation
 
     private int selectedIndex = -1;
 
+    private bool queryPending = false;
+
     public NavigationSms(FormMain frmMain)
     {
       InitializeComponent();
@@ -161,11 +163,15 @@ namespace WinValriVel.Navigation
           FormHelper.ShowForm(formSms);
           //根据选中的条件刷新列表
           backgroundWorker_Sms.CancelAsync();
-          // RunWorkerAsync throws while the worker is busy. When a query is still running, no new
-          // one starts.
+          // RunWorkerAsync throws while the worker is busy. When a query is still running, the new
+          // one starts once it completes.
           if (!backgroundWorker_Sms.IsBusy)
           {
             backgroundWorker_Sms.RunWorkerAsync();
+          }
+          else
+          {
+            queryPending = true;
           }
         }
       }
@@ -284,6 +290,12 @@ namespace WinValriVel.Navigation
 
     private void backgroundWorker_Sms_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
+      if (queryPending)
+      {
+        queryPending = false;
+        backgroundWorker_Sms.RunWorkerAsync();
+        return;
+      }
       // The loading image is hidden whether or not the run was cancelled.
       this.formSms.pictureBox_Loading.Enabled = false;
       this.formSms.pictureBox_Loading.Visible = false;

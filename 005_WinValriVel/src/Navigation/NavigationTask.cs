@@ -25,6 +25,8 @@ namespace WinValriVel.Navigation
         TaskInTime taskType = TaskInTime.All;
         //任务数据集合
         List<TaskDataEnum> dataList;
+        //最近一次查询所用的任务类型
+        TaskInTime queriedType = TaskInTime.All;
 
         /// <summary>
         /// 无主窗体构造方法
@@ -89,7 +91,8 @@ namespace WinValriVel.Navigation
                         // it queries.
                         taskType = TaskInTime.UnDone;
                         // DoWork never checks CancellationPending, so this does not stop a running
-                        // query. While the worker is busy, no new query starts for this selection.
+                        // query. While the worker is busy, the query for this selection starts when
+                        // the running one completes.
                         backgroundWorker_Task.CancelAsync();
                         if (!backgroundWorker_Task.IsBusy)
                         {
@@ -168,7 +171,8 @@ namespace WinValriVel.Navigation
         /// </summary>
         private void QueryData()
         {
-            dataList = TaskService.GetTaskByCondtion(taskType, string.Empty);
+            queriedType = taskType;
+            dataList = TaskService.GetTaskByCondtion(queriedType, string.Empty);
         }
         private void backgroundWorker_Task_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -181,6 +185,16 @@ namespace WinValriVel.Navigation
         /// </summary>
         private void backgroundWorker_Task_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (queriedType != taskType)
+            {
+                backgroundWorker_Task.RunWorkerAsync();
+                return;
+            }
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                return;
+            }
             formTask.ReceiveData(taskType, dataList);
         }
         #endregion

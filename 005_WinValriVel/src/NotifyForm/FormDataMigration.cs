@@ -275,7 +275,7 @@ namespace WinValriVel.NotifyForm
                     // s at 4000 ms, also end the wait.
                     queryTime++;
                 }
-                if (ProgressBar.Value == ProgressBar.Maximum || queryTime == 20)
+                if (ProgressBar.Value == ProgressBar.Maximum || queryTime >= 20)
                 {
                     // Completion must hold on two ticks. The first tick only sets the count to 1.
                     // The next one, 4 s later, closes the dialog with OK.

@@ -76,6 +76,7 @@ namespace WinValriVel.NotifyForm
         /// <param name="content">内容</param>
         public void ShowMessage(string title, string content, DateTime dt)
         {
+            FormCallPopup.HideFormNodify -= new EventHandler(FormCallPopup_HideFormNodify);
             FormCallPopup.HideFormNodify += new EventHandler(FormCallPopup_HideFormNodify);
 
             if (title == null) return;
@@ -238,6 +239,7 @@ namespace WinValriVel.NotifyForm
 
         private void FormNotify_FormClosed(object sender, FormClosedEventArgs e)
         {
+            FormCallPopup.HideFormNodify -= new EventHandler(FormCallPopup_HideFormNodify);
             // Closing the top popup frees its slot for the next one. If the top is at 590, the
             // base goes back to 740.
             if (FormNotify.globalStartLocY <= this.startLocY)

@@ -197,7 +197,7 @@ namespace WinValriVel.NotifyForm
 
                 this.lblInfo.Text = reloginFailure + showContent;
                 this.ProgressBarClose.Value = curTimeLength;
-                timerRefreshContent.Interval = 600;
+                timerRefreshContent.Interval = 1000;
             }
             else
             {

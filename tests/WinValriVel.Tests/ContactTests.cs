@@ -74,6 +74,14 @@ namespace WinValriVel.Tests
             LinkManAccessManager.UpdateLinkmanGroupInfo(id, new List<LinkManGroup>(), new List<LinkManGroup> { group });
             Assert.Contains(LinkManAccessManager.GetLinkmanByLabelID(group.GroupId), l => l.Id == id);
 
+            // 曾在组内、已移出的联系人不随“删除组内联系人”一起删除
+            string formerId = LinkManAccessManager.AddLinkMan(NewContact("周敏", "13910002002"), null);
+            LinkManAccessManager.UpdateLinkmanGroupInfo(formerId, new List<LinkManGroup>(), new List<LinkManGroup> { group });
+            LinkManAccessManager.UpdateLinkmanGroupInfo(formerId, new List<LinkManGroup> { group }, new List<LinkManGroup>());
+            Assert.True(LinkManAccessManager.DeleteLinkmanByGroupId(group.GroupId));
+            Assert.Null(LinkManAccessManager.GetLinkManInfoByID(id));
+            Assert.NotNull(LinkManAccessManager.GetLinkManInfoByID(formerId));
+
             Assert.True(LinkManAccessManager.DeletedLinkManGroup(group.GroupId));
             Assert.DoesNotContain(LinkManAccessManager.GetLinkManGroupInfoWithoutGroupMembers(), g => g.GroupId == group.GroupId);
         }

@@ -54,6 +54,9 @@ namespace WinValriVel.Tests
             string nextWeek = DateTime.Today.AddDays(5).ToString("yyyy-MM-dd HH:mm:ss");
             Assert.True(TaskService.EditTask(null, "回访张三", "确认到货", today, today, false, null, TaskType.Normal, "", "", "", "", false));
             Assert.True(TaskService.EditTask(null, "寄样品", "", today, nextWeek, false, null, TaskType.Normal, "", "", "", "", false));
+            string afternoon = DateTime.Today.AddHours(15).ToString("yyyy-MM-dd HH:mm:ss");
+            Assert.True(TaskService.EditTask(null, "下午回访", "", today, afternoon, false, null, TaskType.Normal, "", "", "", "", false));
+            Assert.Contains(TaskService.GetTaskByCondtion(TaskInTime.Today, null), t => t.Title == "下午回访");
 
             TaskDataEnum dueToday = TaskService.GetTaskByCondtion(TaskInTime.Today, "回访张三").Single();
             Assert.Contains(TaskService.GetTaskByCondtion(TaskInTime.InSevenDays, null), t => t.Title == "寄样品");

@@ -63,6 +63,7 @@ namespace WinValriVel.Tests
             string when = DateTime.Now.AddHours(2).ToString("yyyy-MM-dd HH:mm:ss");
             Assert.Equal(1, SmsSendController.Instance.SmsSendHandler(new List<SendObject> { Receiver("郑三", "13817010003") }, "明天见", SmsType.Normal, ScheduleSms.Yes, when, "", out error));
             Dictionary<string, object> scheduled = SmsAtPlatform("13817010003").Single();
+            Assert.Equal("明天见", scheduled["content"]);
             Assert.Equal(SmsStatus.Scheduler, SmsReportTask.Instance.callGetSmsReport((string)scheduled["uuid"]));
 
             string[] failed = SmsSendController.Instance.CancelScheduledSmsHandler(new[] { (string)scheduled["uuid"], "no-such-uuid" });

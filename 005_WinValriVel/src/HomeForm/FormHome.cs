@@ -19,10 +19,6 @@ namespace WinValriVel.HomeForm
     public partial class FormHome : Form
     {
         #region 定义变量
-        /// <summary>
-        /// 页面公用事件
-        /// </summary>
-        private ShowPageEventHandler cc = null;
         private AsyncShowHomeInfoDelegate asyncShowHomeInfoDelegate = null;
         private AsyncShowHomeInfoDelegate asyncShowBoundInfoDelegate = null;
         private AsyncShowHomeInfoDelegate asyncShowContactInfoDelegate = null;

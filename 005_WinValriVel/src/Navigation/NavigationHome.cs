@@ -14,7 +14,7 @@ namespace WinValriVel.Navigation
         private FormMain hostFormMain;
         private ReportType reportType;
         private FormHome formHome;
-        private FormHome.ShowPageEventHandler ds;
+        private FormHome.ShowPageEventHandler showPage;
         private FormMain.ShowHomeInfoType infoType;
         private ReportForm.FormReport formReport;
         private FormBulletinManage formBulletinManage;
@@ -29,14 +29,14 @@ namespace WinValriVel.Navigation
             {
                 lock (this)
                 {
-                    ds += value;
+                    showPage += value;
                 }
             }
             remove
             {
                 lock (this)
                 {
-                    ds -= value;
+                    showPage -= value;
                 }
             }
         }
@@ -82,9 +82,9 @@ namespace WinValriVel.Navigation
         private void formHome_ShowPage(FormHome.HomeInfoType infoType)
         {
             // With no subscribers, the page request from the home form is dropped.
-            if (ds != null)
+            if (showPage != null)
             {
-                ds(infoType);
+                showPage(infoType);
             }
         }
 

@@ -10,7 +10,7 @@ namespace WinValriVel.PromptForm
         private String newAdminNo=String.Empty;
         private String initAdminNoPwdResult=String.Empty;
         private String pwd = String.Empty;
-        private InitAdminPwdEventHandler ap;
+        private InitAdminPwdEventHandler initAdminPwd;
 
         public FormBossPhoneNumberInitPassword(String newAdminNo)
         {
@@ -22,9 +22,9 @@ namespace WinValriVel.PromptForm
         public event InitAdminPwdEventHandler InitAdminNoPwd
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-            add { ap += value; }
+            add { initAdminPwd += value; }
             [MethodImpl(MethodImplOptions.Synchronized)]
-            remove { ap -= value; }
+            remove { initAdminPwd -= value; }
         }
 
         private void buttonWithGlassStyleSave_Click(object sender, EventArgs e)
@@ -53,9 +53,9 @@ namespace WinValriVel.PromptForm
         /// </summary>
         private void FormBossPhoneNumberInitPassword_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (ap != null)
+            if (initAdminPwd != null)
             {
-                ap(this.newAdminNo, this.pwd);
+                initAdminPwd(this.newAdminNo, this.pwd);
             }
         }
 

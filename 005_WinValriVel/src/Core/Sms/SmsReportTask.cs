@@ -22,12 +22,12 @@ namespace WinValriVel.Core.Sms
             [MethodImpl(MethodImplOptions.Synchronized)]
             add
             {
-                eu += value;
+                smsStatusReportArrived += value;
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
             remove
             {
-                eu -= value;
+                smsStatusReportArrived -= value;
             }
         }
 
@@ -36,15 +36,15 @@ namespace WinValriVel.Core.Sms
         private Thread smsReportThread;
         private string smsReportUrl = string.Empty;
         private int taskInterval = 0;
-        private EventHandler eu;
+        private EventHandler smsStatusReportArrived;
 
         private void OnSmsStatusReportArrived()
         {
-            if (eu != null)
+            if (smsStatusReportArrived != null)
             {
                 // Raised with a null sender and null arguments, so handlers must not rely on
                 // either.
-                eu(null, null);
+                smsStatusReportArrived(null, null);
             }
         }
 

@@ -167,10 +167,6 @@ namespace WinValriVel.NotifyForm
             {
                 time = "0秒";
             }
-            else
-            {
-                time = time;
-            }
             return time;
         }
 

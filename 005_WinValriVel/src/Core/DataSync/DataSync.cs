@@ -92,14 +92,9 @@ namespace WinValriVel.Core.DataSync
                 logger.Info("停止正在运行的数据同步");
                 // The aborted pass still runs its finally blocks, so busy flags are cleared.
                 dataSyncThread.Abort();
-                dataSyncThread = new Thread(dataSyncThreadStart);
-                dataSyncThread.IsBackground = true;
             }
-            else
-            {
-                dataSyncThread = new Thread(dataSyncThreadStart);
-                dataSyncThread.IsBackground = true;
-            }
+            dataSyncThread = new Thread(dataSyncThreadStart);
+            dataSyncThread.IsBackground = true;
             dataSyncThread.Start();
             logger.Info("启动数据同步");
         }
@@ -328,11 +323,7 @@ namespace WinValriVel.Core.DataSync
                                 realCount = 0;
                             }
                         }
-                        else if(dataUpdateReuslt.ReturnCode.Equals("-1"))  //登陆状态已失效
-                        {
-                            break;
-                        }
-                        else
+                        else  //-1：登陆状态已失效；其他返回码同样结束本表
                         {
                             break;
                         }

@@ -63,6 +63,7 @@ namespace WinValriVel.Tests
             string callId = rung.CallId;
             Assert.Equal("13917002001", rung.OppsiteNumber);
             Assert.NotNull(BoundLogAccessManager.GetBoundLogByCallID(callId));
+            Assert.True(BoundLogAccessManager.UpdateBoundInfoByCallID(callId, "孙七", string.Empty));
 
             dataSync.CommitAll();
             Assert.True(pushServer.Answer(callId));

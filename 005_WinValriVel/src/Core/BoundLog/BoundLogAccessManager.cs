@@ -489,8 +489,8 @@ namespace WinValriVel.Core.BoundLog
         {
             WinValriVel.Core.BoundLog.BoundLog boundLog = new WinValriVel.Core.BoundLog.BoundLog();
             SqlCeParameter[] paramters = new SqlCeParameter[] { new SqlCeParameter("@Call_ID", callID), new SqlCeParameter("@Linkman_Name", linkmanName), new SqlCeParameter("@Linkman_ID", linkmanId) };
-            System.Data.DataTable boundLogDT = AppMain.Instance.DaoForSqlServerCe.ExecuteSqlQuery(@"UPDATE T_BOUNDINFO SET Linkman_ID=@Linkman_ID,Linkman_Name =@Linkman_Name WHERE CALL_ID=@Call_ID", paramters);
-            if (boundLogDT !=null && boundLogDT.Rows.Count>0)
+            int updatedRows = AppMain.Instance.DaoForSqlServerCe.ExecuteSqlNonQuery(@"UPDATE T_BOUNDINFO SET Linkman_ID=@Linkman_ID,Linkman_Name =@Linkman_Name WHERE CALL_ID=@Call_ID", paramters);
+            if (updatedRows > 0)
             {
                 return true;
             }

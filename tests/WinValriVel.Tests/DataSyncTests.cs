@@ -34,6 +34,8 @@ namespace WinValriVel.Tests
                 Assert.Equal("19900506000000", row["birthday"]);
                 Assert.Equal("0", row["version"]);
                 Assert.Equal("1", AppMain.Instance.DaoForSqlServerCe.ExecuteScalar("select SyncStat from T_Linkman where ID='" + id + "'"));
+                // Every synced table has a template to read the server's rows with.
+                Assert.NotNull(dataSync.GetDataTableTemplate(SQL.TableName.YellowPage));
             }
             finally
             {

@@ -897,6 +897,9 @@ namespace WinValriVel.Core.DataSync
                 case SQL.TableName.Promotion2_HangUp:
                     sql = "SELECT ID,CreatorID,CreatorAgentTel,CreateTime,ModifyTime,Version,IsDeleted,Promotion_ID,HangUp_ID FROM T_Promotion2_HangUp WHERE 1=0";
                     break;
+                case SQL.TableName.YellowPage:
+                    sql = "SELECT ID,Tel,Version,Cust_ID,Cust_Name,Cust_Region,Cust_Detail,Cust_Addr,Has_Scan,Is_Deleted FROM T_YellowPage WHERE 1=0";
+                    break;
             }
             // This result replaces the DataTable created at the top of the method.
             dt = daoForSqlServerCe.ExecuteSqlQuery(sql);

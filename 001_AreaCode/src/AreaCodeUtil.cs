@@ -210,9 +210,8 @@ namespace AreaCode
             {
                 //从文件中读取信息
                 fs = new FileStream(Path.Combine(Application.StartupPath, "AreaCodeFile/special_number.txt"), FileMode.Open);
-                // Encoding.Default is the system ANSI code page, so the text files must be saved
-                // in that encoding for the place names to read correctly.
-                sr = new StreamReader(fs, Encoding.Default);
+                // The text files are saved as UTF-8, whatever the system code page.
+                sr = new StreamReader(fs, Encoding.UTF8);
 
                 string strLine = string.Empty;
                 // The first line is read outside the loop but handled the same way. An empty file
@@ -278,7 +277,7 @@ namespace AreaCode
             {
                 //从文件中读取信息
                 fs = new FileStream(Path.Combine(Application.StartupPath, "AreaCodeFile/area_code.txt"), FileMode.Open);
-                sr = new StreamReader(fs, Encoding.Default);
+                sr = new StreamReader(fs, Encoding.UTF8);
 
                 string strLine = string.Empty;
                 strLine = sr.ReadLine();
@@ -340,7 +339,7 @@ namespace AreaCode
             {
                 //从文件中读取信息
                 fs = new FileStream(Path.Combine(Application.StartupPath, "AreaCodeFile/hlrtranslate.unl"), FileMode.Open);
-                sr = new StreamReader(fs, Encoding.Default);
+                sr = new StreamReader(fs, Encoding.UTF8);
 
                 string strLine = string.Empty;
                 strLine = sr.ReadLine();
@@ -431,7 +430,7 @@ namespace AreaCode
             {
                 //从文件中读取信息
                 fs = new FileStream(Path.Combine(Application.StartupPath, "AreaCodeFile/mobile_prefix.txt"), FileMode.Open);
-                sr = new StreamReader(fs, Encoding.Default);
+                sr = new StreamReader(fs, Encoding.UTF8);
 
                 string strLine = string.Empty;
                 strLine = sr.ReadLine();

@@ -39,10 +39,8 @@ namespace ElraTra.Common.PINYIN
                 // time.
                 using (MemoryStream msLib = new MemoryStream(ElraTra.Common.PINYIN.Properties.Resources.ElraTra_Common_PINYIN))
                 {
-                    // Encoding.Default is the system ANSI code page, so the resource bytes decode
-                    // correctly only where that code page matches the one the resource was saved
-                    // in.
-                    using (StreamReader streamReader = new StreamReader(msLib, Encoding.Default))
+                    // The resource is saved as UTF-8, whatever the system code page.
+                    using (StreamReader streamReader = new StreamReader(msLib, Encoding.UTF8))
                     {
                         string strLine = string.Empty;
                         //  计时开始

@@ -107,9 +107,13 @@ namespace WinValriVel.Tests
         {
             string folder = Folder();
             string csv = Path.Combine(folder, "名单.csv");
-            File.WriteAllText(csv, "姓名,手机号码,备注\r\n杨光,13817040001,老客户\r\n", Encoding.GetEncoding("GB2312"));
+            // Line feed line endings; a quoted value with a comma and doubled quotes.
+            File.WriteAllText(csv, "姓名,手机号码,备注\n杨光,13817040001,\"老客户, \"\"VIP\"\"\"\n", Encoding.GetEncoding("GB2312"));
+            DataTable preview;
+            Assert.True(HelperForExcel.LoadDataFromExcel(csv, "名单", true, 0, 50, out preview));
+            Assert.Equal(1, preview.Rows.Count);
             Assert.Equal(1, RunWizard(csv, null, EnumConflictProcessPolicy.PrimaryTarget).NumberSuccess);
-            Assert.Equal("老客户", LinkManAccessManager.GetLinkManInfoByPhone("13817040001").Note);
+            Assert.Equal("老客户, \"VIP\"", LinkManAccessManager.GetLinkManInfoByPhone("13817040001").Note);
 
             List<string> fields = new List<string>
             {
@@ -131,8 +135,10 @@ namespace WinValriVel.Tests
                 DataTable back;
                 if (extension == ".csv")
                 {
-                    back = HelperForExcel.GetDataTableByCSV(file);
-                    Assert.True(back != null, "csv");
+                    // The import's full load reads the exported file, not the CSV imported before.
+                    Assert.True(HelperForExcel.LoadDataFromExcel(file, "联系人名单", true, out back), "csv");
+                    Assert.True(back.Columns.Contains(DEFAULTFORIMPORTANDEXPORT.FIELD_GENDER), "csv columns");
+                    Assert.Equal("老客户, \"VIP\"", back.Rows.Cast<DataRow>().Single(r => (string)r["姓名"] == "杨光")["备注"]);
                 }
                 else if (extension == ".xlsx")
                 {
@@ -156,6 +162,12 @@ namespace WinValriVel.Tests
                 }
                 Assert.True(back.Rows.Cast<DataRow>().Any(r => (string)r["姓名"] == "杨光" && Convert.ToString(r["手机号码"]).Trim() == "13817040001"), "read back " + extension + " " + back.Rows.Count + " " + string.Join("|", back.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
             }
+
+            // A record longer than the header cannot be read: the load fails instead of giving no table.
+            string longer = Path.Combine(folder, "多列.csv");
+            File.WriteAllText(longer, "姓名\r\n杨光,13817040001\r\n", Encoding.GetEncoding("GB2312"));
+            DataTable table;
+            Assert.False(HelperForExcel.LoadDataFromExcel(longer, "多列", true, 0, 50, out table));
         }
     }
 }

@@ -23,10 +23,11 @@ namespace WinValriVel.Core.ImportAndExport
     {
         private static ILog logger = LogManager.GetLogger("WinValriVel.HelperForExcel");
         /// <summary>
-        /// Holds the last CSV table parsed by the paged LoadDataFromExcel. It is static, so every
-        /// caller shares it, and it is not keyed by file.
+        /// Holds the last CSV table parsed by the paged LoadDataFromExcel, and the file it came
+        /// from. It is static, so every caller shares it.
         /// </summary>
         private static DataTable table_CSV = null;
+        private static string file_CSV = null;
         /// <summary>
         /// 根据Excel获取数据结构
         /// </summary>
@@ -150,9 +151,11 @@ namespace WinValriVel.Core.ImportAndExport
                         // branch ignores sheetName, the paging arguments, the header flag and the
                         // name filter.
                         dataTable = table_CSV = GetDataTableByCSV(fileName);
+                        file_CSV = fileName;
                         break;
                 }
-                result = true;
+                // A CSV file that cannot be parsed gives a null table.
+                result = dataTable != null;
 
             }
             catch (Exception e)
@@ -207,16 +210,16 @@ namespace WinValriVel.Core.ImportAndExport
                         dataTable = ReadSheet(fileName, sheetName, isIncludeHeader, itemTargetFieldName, 0, 0);
                         break;
                     case ".csv":
-                        // Reuses the table the paged overload last parsed, whatever fileName is
-                        // now. The file is read only when that cached table is missing or has no
-                        // rows.
-                        if (table_CSV != null && table_CSV.Rows.Count > 0)
+                        // Reuses the table the paged overload last parsed from the same file. The
+                        // file is read when that cached table is missing, has no rows or came
+                        // from another file.
+                        if (table_CSV != null && table_CSV.Rows.Count > 0 && fileName == file_CSV)
                             dataTable = table_CSV;
                         else
                             dataTable = GetDataTableByCSV(fileName);
                         break;
                 }
-                result = true;
+                result = dataTable != null;
 
             }
             catch (Exception e)
@@ -387,6 +390,7 @@ namespace WinValriVel.Core.ImportAndExport
                         }
                         catch (Exception e)
                         {
+                            Conn.Close();
                             Console.WriteLine(e.Message);
                         }
                     }
@@ -485,6 +489,7 @@ namespace WinValriVel.Core.ImportAndExport
                     }
                     catch (Exception e)
                     {
+                        Conn.Close();
                         Console.WriteLine(e.Message);
                     }
 
@@ -635,13 +640,14 @@ namespace WinValriVel.Core.ImportAndExport
                                     dbCmd.Parameters.AddWithValue("?", value);
                                 }
                                 // Opened and closed around each row so the shared connection is
-                                // closed before the next row's Open.
+                                // closed before the next row's Open, also when the row fails.
                                 Conn.Open();
                                 dbCmd.ExecuteNonQuery();
                                 Conn.Close();
                             }
                             catch (Exception e)
                             {
+                                Conn.Close();
 
                                 Console.WriteLine(e.Message);
                             }
@@ -805,11 +811,11 @@ namespace WinValriVel.Core.ImportAndExport
                         {
                             tempstr = DateTime.Parse(tempstr).ToString("yyyy-MM-dd");
                         }
-                        // Values containing an ASCII or full-width comma are wrapped in quotes so
-                        // they stay one field.
-                        if (tempstr.IndexOf(',') >= 0 || tempstr.IndexOf('，') >= 0)
+                        // Values containing an ASCII or full-width comma, a quote or a line break
+                        // are wrapped in quotes, with their quotes doubled, so they stay one field.
+                        if (tempstr.IndexOf(',') >= 0 || tempstr.IndexOf('，') >= 0 || tempstr.IndexOf('"') >= 0 || tempstr.IndexOf('\r') >= 0 || tempstr.IndexOf('\n') >= 0)
                         {
-                            tempstr = "\"" + tempstr + "\"";
+                            tempstr = "\"" + tempstr.Replace("\"", "\"\"") + "\"";
                         }
                         sw.Write(tempstr);
                         if (j + 1 < table.Columns.Count)
@@ -945,10 +951,10 @@ namespace WinValriVel.Core.ImportAndExport
                                 curValue.Remove(0, curValue.Length);
                                 valueStarted = true;
                                 break;
-                            // Only '\r' ends a record, and a '\n' right after it is consumed with
-                            // it. A lone '\n' falls to the default case and stays in the field
-                            // text.
+                            // '\r' or a lone '\n' ends a record, and a '\n' right after '\r' is
+                            // consumed with it.
                             case '\r':
+                            case '\n':
                                 // An empty last field is still added after a separator, e.g.
                                 // "x,\r" gives the record [x, ""].
                                 if ((curValue.Length > 0) || valueStarted)
@@ -960,7 +966,7 @@ namespace WinValriVel.Core.ImportAndExport
                                 results.Add(line.ToArray());
                                 line.Clear();
                                 valueStarted = true;
-                                if ((index < (csvText.Length - 1)) && (csvText[index + 1] == '\n'))
+                                if (curChar == '\r' && (index < (csvText.Length - 1)) && (csvText[index + 1] == '\n'))
                                 {
                                     index++;
                                 }

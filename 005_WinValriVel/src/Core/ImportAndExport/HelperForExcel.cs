@@ -813,7 +813,7 @@ namespace WinValriVel.Core.ImportAndExport
                         }
                         // Values containing an ASCII or full-width comma, a quote or a line break
                         // are wrapped in quotes, with their quotes doubled, so they stay one field.
-                        if (tempstr.IndexOf(',') >= 0 || tempstr.IndexOf('，') >= 0 || tempstr.IndexOf('"') >= 0 || tempstr.IndexOf('\r') >= 0 || tempstr.IndexOf('\n') >= 0)
+                        if (tempstr.IndexOfAny(new char[] { ',', '，', '"', '\r', '\n' }) >= 0)
                         {
                             tempstr = "\"" + tempstr.Replace("\"", "\"\"") + "\"";
                         }
